@@ -936,6 +936,8 @@ namespace FindInMidi
             // 
             this.tSMainTextBoxSuchPfad.Name = "tSMainTextBoxSuchPfad";
             this.tSMainTextBoxSuchPfad.Size = new System.Drawing.Size(300, 25);
+            // Mono sizes a tool strip text box by its text; the minimum keeps the box 300 wide.
+            this.tSMainTextBoxSuchPfad.TextBox.MinimumSize = new System.Drawing.Size(300, 0);
             // 
             // toolStripSeparator
             // 

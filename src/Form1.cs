@@ -455,9 +455,9 @@ namespace FindInMidi
             {
                 if ((filename=openFileDialog1.FileName) != null)
                 {
-                    // The tab text is the file name after the last backslash. For
-                    // "C:\Lists\rock.xml" it is "rock.xml".
-                    CreateTabPage(new csMidiDateiListe(filename), filename, filename.Substring(filename.LastIndexOf(@"\") + 1), "");
+                    // The tab text is the file name after the last backslash or path separator.
+                    // For "C:\Lists\rock.xml" it is "rock.xml".
+                    CreateTabPage(new csMidiDateiListe(filename), filename, filename.Substring(filename.LastIndexOfAny(new char[] { '\\', System.IO.Path.DirectorySeparatorChar }) + 1), "");
                 }
             }
             aktualisiereTextWindow();
@@ -544,9 +544,9 @@ namespace FindInMidi
 
                         try
                         {
-                            // The track texts are always read from the main list by the row's "Nr"
+                            // The track texts are read from the current tab's list by the row's "Nr"
                             // value. Convert.ToInt16 allows numbers up to 32767.
-                            sMidiTexte = aMidiDateiListe[0].getTracks(Convert.ToInt16(dgView1.ActiveRow.Cells["Nr"].Value));
+                            sMidiTexte = aMidiDateiListe[nIndexOfCurrentTab].getTracks(Convert.ToInt16(dgView1.ActiveRow.Cells["Nr"].Value));
                             this.tbTracks2.Text =  null;
                             if (sMidiTexte != null)
                             {
@@ -599,7 +599,7 @@ namespace FindInMidi
             string name = null;
             name = "\"";
             name += (string)(dgv.ActiveRow.Cells["Verzeichnis"].Value);
-            name += @"\";
+            name += System.IO.Path.DirectorySeparatorChar;
             name += (string)(dgv.ActiveRow.Cells["Name"].Value);
             name += "\"";
             return (name);
@@ -762,10 +762,9 @@ namespace FindInMidi
                 string sUserSettingsGrid = iniFile.getUserSettingsGrid();
                 if (sUserSettingsGrid != "")
                 {
-                    // Widths are always read against the main grid's columns, in column order. The
-                    // stored string is "w1;w2;...;", one entry per column, as written by
-                    // ultraGrid1_Leave.
-                    foreach (UltraGridColumn column in aDataGrid[0].DisplayLayout.Bands[0].Columns)
+                    // Widths are given to the grid's columns, in column order. The stored string is
+                    // "w1;w2;...;", one entry per column, as written by ultraGrid1_Leave.
+                    foreach (UltraGridColumn column in dgView.DisplayLayout.Bands[0].Columns)
                     {
                         // Each width ends at the next ';'. For "120;80;" the first pass reads 120
                         // (nFrom 0, nTo 3) and the second reads 80 (nFrom 4, nTo 6).
@@ -1704,7 +1703,7 @@ namespace FindInMidi
         private void toolStripFunktionenButton_Hilfe_Click(object sender, EventArgs e)
         {
             IniDatei iniFile = new IniDatei();
-            utils.processFile("", iniFile.getFindMidiDir() + @"\" + "Find In Midi.PDF");
+            utils.processFile("", iniFile.getFindMidiDir() + System.IO.Path.DirectorySeparatorChar + "Find In Midi.PDF");
 
         }
         #region PlayBar
@@ -1739,7 +1738,7 @@ namespace FindInMidi
         private void tSMainButtonHilfe_Click(object sender, EventArgs e)
         {
             IniDatei iniFile = new IniDatei();
-            utils.processFile("", iniFile.getFindMidiDir() + @"\" + "Find In Midi.PDF");
+            utils.processFile("", iniFile.getFindMidiDir() + System.IO.Path.DirectorySeparatorChar + "Find In Midi.PDF");
         }
 
         private void tSMainButtonOptions_Click(object sender, EventArgs e)
@@ -1795,8 +1794,8 @@ namespace FindInMidi
             {
                 string sFilePath=null;
                 sFilePath = (string)(selRow.Cells["Verzeichnis"].Value);
-                // Copied paths are built as folder plus backslash plus name, one per selected row.
-                sFilePath += "\\";
+                // Copied paths are built as folder plus path separator plus name, one per selected row.
+                sFilePath += System.IO.Path.DirectorySeparatorChar;
                 sFilePath += (string)(selRow.Cells["Name"].Value);
                 filepaths.Add(sFilePath);
             }

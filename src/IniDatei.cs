@@ -45,6 +45,7 @@ namespace FindInMidi
                 rkFindInMidi = rkSoftware.CreateSubKey("FindinMidi");
                 // Flags are stored as the strings "true" and "false", not as numbers, and callers
                 // compare or parse the text.
+                rkFindInMidi.SetValue("FindMidiDir", System.Windows.Forms.Application.StartupPath);
                 rkFindInMidi.SetValue("StandardPfad", "");
                 rkFindInMidi.SetValue("SuchPfad", "");
                 rkFindInMidi.SetValue("IncludeSubDirs", "false");
@@ -86,8 +87,7 @@ namespace FindInMidi
         #region get-Methoden
 
         /// <summary>
-        /// InitRegistry never writes FindMidiDir and no setter here writes it, so this returns null
-        /// unless something else stores it.
+        /// The program's folder, written by InitRegistry with the other defaults.
         /// </summary>
         public string getFindMidiDir()
         {

@@ -673,7 +673,7 @@ namespace FindInMidi
             ReadVariableLengthValue(out midiMessage.Time);
             if (srcReader.BaseStream.Position < srcReader.BaseStream.Length)
             {
-                midiMessage.MessageType = (Int32)srcReader.ReadByte();
+                midiMessage.MessageType = (byte)srcReader.ReadByte();
             }
         }
 
@@ -1092,7 +1092,7 @@ namespace FindInMidi
             ReadVariableLengthValue(out midiMessage.Time, nPositionByteArray);
             if (nPositionByteArray < byteArray.LongLength)
             {
-                midiMessage.MessageType = (Int32)byteArray[nPositionByteArray++];
+                midiMessage.MessageType = (byte)byteArray[nPositionByteArray++];
             }
         }
 

@@ -39,6 +39,7 @@ namespace FindInMidi
 	public enum SearchContentEnum
 	{
 		AnyPartOfField = 0,
+		PartialField = AnyPartOfField,
 		WholeField = 1,
 		StartOfField = 2
 	};

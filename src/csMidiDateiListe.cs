@@ -417,7 +417,7 @@ namespace FindInMidi
 		    StringCollection rscRet = new StringCollection();
 		    
 		    //Letzter Pfadtrenner
-			int nIndex = sVerzeichnisUndDateiname.LastIndexOf('\\');
+			int nIndex = sVerzeichnisUndDateiname.LastIndexOfAny(new char[] { '\\', Path.DirectorySeparatorChar });
 			// A separator at index 0 or none at all yields the two marker strings instead of a
 			// directory and a name; callers still read index 0 and 1.
 			if ((sVerzeichnisUndDateiname.Length > 0) && (nIndex > 0))
