@@ -351,7 +351,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.SelectionChanged += View_SelectionChanged;
             view.CellDoubleClick += View_CellDoubleClick;
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
-            view.CellMouseDown += View_CellMouseDown;
+            view.MouseDown += View_MouseDown;
             view.MouseUp += View_MouseUp;
             view.DragEnter += delegate (object s, DragEventArgs e) { OnDragEnter(e); };
             view.DragOver += delegate (object s, DragEventArgs e) { OnDragOver(e); };
@@ -669,10 +669,11 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshView();
         }
 
-        private void View_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        private void View_MouseDown(object sender, MouseEventArgs e)
         {
-            draggedColumn = e.RowIndex == -1 && e.ColumnIndex >= 0 && e.Button == MouseButtons.Left
-                ? view.Columns[e.ColumnIndex].Name : null;
+            DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y);
+            draggedColumn = hit.Type == DataGridViewHitTestType.ColumnHeader && e.Button == MouseButtons.Left
+                ? view.Columns[hit.ColumnIndex].Name : null;
         }
 
         private void View_MouseUp(object sender, MouseEventArgs e)

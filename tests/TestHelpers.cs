@@ -236,3 +236,65 @@ namespace FindInMidi.Tests
         }
     }
 }
+
+namespace FindInMidi.Tests
+{
+    using Infragistics.Win.UltraWinGrid;
+    using Infragistics.Win.UltraWinToolbars;
+
+    /// <summary>What a user does on the main window: click tool bar tools, menu items, grid rows.</summary>
+    static class User
+    {
+        public static UltraGrid Grid(Form1 form, int tab)
+        {
+            return Reflect.Get<UltraGrid[]>(form, "aDataGrid")[tab];
+        }
+
+        public static void ClickTool(Form1 form, string key)
+        {
+            Control area = Reflect.Get<Control>(form, "_ultraTabSharedControlsPage1_Toolbars_Dock_Area_Top");
+            foreach (ToolStrip strip in area.Controls)
+                foreach (ToolStripItem item in strip.Items)
+                    if (item.Tag is ToolBase && string.Equals(((ToolBase)item.Tag).Key, key, StringComparison.OrdinalIgnoreCase))
+                    {
+                        item.PerformClick();
+                        Ui.Pump();
+                        return;
+                    }
+            throw new InvalidOperationException("no tool " + key);
+        }
+
+        public static void Click(Form1 form, string item)
+        {
+            Reflect.Get<ToolStripItem>(form, item).PerformClick();
+            Ui.Pump();
+        }
+
+        /// <summary>A click on the row: it becomes active and selected, then the grid's MouseDown.</summary>
+        public static void ClickRow(UltraGrid grid, string name)
+        {
+            foreach (UltraGridRow row in grid.Rows)
+                if ((string)row.Cells["Name"].Value == name)
+                {
+                    grid.ActiveRow = row;
+                    Reflect.Call(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Pump();
+                    return;
+                }
+            throw new InvalidOperationException("no row " + name);
+        }
+
+        public static List<string> Names(UltraGrid grid)
+        {
+            List<string> names = new List<string>();
+            foreach (UltraGridRow row in grid.Rows) names.Add((string)row.Cells["Name"].Value);
+            return names;
+        }
+
+        /// <summary>Scans the test's MIDI folder, with or without its subfolders.</summary>
+        public static void Scan(Form1 form, bool subfolders)
+        {
+            Click(form, subfolders ? "tSMainButton_FileSearchMuliplePaths" : "tSMainButton_FileSearchSinglePath");
+        }
+    }
+}
