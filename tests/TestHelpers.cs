@@ -298,3 +298,16 @@ namespace FindInMidi.Tests
         }
     }
 }
+
+namespace FindInMidi.Tests
+{
+    static class Enumerables
+    {
+        public static System.Collections.Generic.List<T> Cast<T>(this System.Collections.IEnumerable e)
+        {
+            System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>();
+            foreach (object o in e) list.Add((T)o);
+            return list;
+        }
+    }
+}
