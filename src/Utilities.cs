@@ -365,6 +365,12 @@ namespace FindInMidi
         public void processFile(string externalApplication, string sDateiname)
         {
             Process myProcess = new Process();
+            // Mono starts no program for a document or a link itself; on Unix the system's handler
+            // xdg-open is handed it.
+            if (externalApplication == "" && Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                externalApplication = "xdg-open";
+            }
             if (externalApplication != "")
             {
                 myProcess.StartInfo.FileName = externalApplication;

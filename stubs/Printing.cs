@@ -61,18 +61,27 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnPrintPage(e);
             bool somePages = PrinterSettings.PrintRange == PrintRange.SomePages;
-            // Pages before the range are laid out without being drawn.
-            while (somePages && page < PrinterSettings.FromPage && nextRow < Grid.Rows.Count)
+            Rectangle bounds = e.PageBounds;
+            // Mono's printer surfaces scale text unlike lines, so the page is drawn on a bitmap first.
+            using (Bitmap bitmap = new Bitmap(bounds.Width * 2, bounds.Height * 2))
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
-                PrintRows(e.Graphics, e.MarginBounds, false);
-                page++;
+                g.ScaleTransform(2, 2);
+                // Pages before the range are laid out without being printed.
+                while (somePages && page < PrinterSettings.FromPage && nextRow < Grid.Rows.Count)
+                {
+                    PrintRows(g, e.MarginBounds);
+                    page++;
+                }
+                g.Clear(Color.White);
+                PrintRows(g, e.MarginBounds);
+                e.Graphics.DrawImage(bitmap, bounds);
             }
-            PrintRows(e.Graphics, e.MarginBounds, true);
             page++;
             e.HasMorePages = nextRow < Grid.Rows.Count && (!somePages || page <= PrinterSettings.ToPage);
         }
 
-        private void PrintRows(Graphics g, Rectangle bounds, bool draw)
+        private void PrintRows(Graphics g, Rectangle bounds)
         {
             using (Font font = new Font(FontFamily.GenericSansSerif, 8))
             using (Font bold = new Font(font, FontStyle.Bold))
@@ -87,8 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
                     {
                         format.Alignment = info.PageHeaderAppearance.TextHAlign == HAlign.Center ? StringAlignment.Center : StringAlignment.Near;
                         float height = Math.Max(info.PageHeaderHeight, headerFont.GetHeight(g));
-                        if (draw)
-                            g.DrawString(info.PageHeader, headerFont, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, height), format);
+                        g.DrawString(info.PageHeader, headerFont, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, height), format);
                         y += height;
                     }
                 }
@@ -100,20 +108,19 @@ namespace Infragistics.Win.UltraWinGrid
                 float scale = total > bounds.Width ? bounds.Width / total : 1;
                 float lineHeight = font.GetHeight(g) + 4;
 
-                DrawLine(g, bold, bounds.Left, y, scale, lineHeight, draw, columns, null);
+                DrawLine(g, bold, bounds.Left, y, scale, lineHeight, columns, null);
                 y += lineHeight;
                 while (nextRow < Grid.Rows.Count && y + lineHeight <= bounds.Bottom)
                 {
-                    DrawLine(g, font, bounds.Left, y, scale, lineHeight, draw, columns, Grid.Rows[nextRow++]);
+                    DrawLine(g, font, bounds.Left, y, scale, lineHeight, columns, Grid.Rows[nextRow++]);
                     y += lineHeight;
                 }
             }
         }
 
-        private static void DrawLine(Graphics g, Font font, float x, float y, float scale, float height, bool draw,
+        private static void DrawLine(Graphics g, Font font, float x, float y, float scale, float height,
                                      ColumnsCollection columns, UltraGridRow row)
         {
-            if (!draw) return;
             int i = 0;
             foreach (UltraGridColumn column in columns)
             {
@@ -151,6 +158,22 @@ namespace Infragistics.Win.Printing
         public string Text { get; set; }
         public PreviewSettings PreviewSettings { get { return previewSettings; } }
 
+        /// <summary>Prints to the printer of the document's settings, the default printer unless set.</summary>
+        private void Print()
+        {
+            // The preview leaves its own controller on the document, which makes no printout.
+            PrintController preview = Document.PrintController;
+            Document.PrintController = new StandardPrintController();
+            try
+            {
+                Document.Print();
+            }
+            finally
+            {
+                Document.PrintController = preview;
+            }
+        }
+
         /// <summary>Shows the document's pages; the dialog's print button prints them to the default printer.</summary>
         public DialogResult ShowDialog(IWin32Window owner)
         {
@@ -158,6 +181,16 @@ namespace Infragistics.Win.Printing
             {
                 dialog.Document = Document;
                 dialog.WindowState = FormWindowState.Maximized;
+                // Mono's preview dialog only writes a line when its print button is pressed.
+                foreach (Control control in dialog.Controls)
+                {
+                    ToolBar toolBar = control as ToolBar;
+                    if (toolBar != null)
+                        toolBar.ButtonClick += delegate (object sender, ToolBarButtonClickEventArgs e)
+                        {
+                            if (toolBar.Buttons.IndexOf(e.Button) == 0) Print();
+                        };
+                }
                 dialog.Load += delegate
                 {
                     if (Load != null) Load(this, EventArgs.Empty);

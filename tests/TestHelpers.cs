@@ -45,25 +45,58 @@ namespace FindInMidi.Tests
     /// <summary>Answers the modal dialogs that open while it lives, and keeps what they said.</summary>
     sealed class Dialogs : IDisposable
     {
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly Func<Form, DialogResult> answer;
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private bool answering;
         public readonly List<string> Texts = new List<string>();
 
         public Dialogs(Func<Form, DialogResult> answer)
         {
+            this.answer = answer;
             timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form form in new List<Form>(OpenForms()))
-                {
-                    if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
-                    seen.Add(form);
-                    Texts.Add(TextOf(form));
-                    DialogResult result = answer(form);
-                    if (result != DialogResult.None) form.DialogResult = result;
-                }
-            };
+            timer.Tick += Tick;
             timer.Start();
+        }
+
+        /// <summary>
+        /// A dialog is answered after the tick, so that the timer goes on ticking while the answer
+        /// runs; a dialog that the answer opens is answered in the tick itself.
+        /// </summary>
+        private void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
+                seen.Add(form);
+                Texts.Add(TextOf(form));
+                Form dialog = form;
+                EventHandler hidden = null;
+                hidden = delegate
+                {
+                    if (dialog.Visible) return;
+                    seen.Remove(dialog);
+                    dialog.VisibleChanged -= hidden;
+                };
+                dialog.VisibleChanged += hidden;
+                if (answering)
+                {
+                    Answer(dialog);
+                    continue;
+                }
+                answering = true;
+                dialog.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try { Answer(dialog); }
+                    finally { answering = false; }
+                }));
+            }
+        }
+
+        private void Answer(Form dialog)
+        {
+            DialogResult result = answer(dialog);
+            if (result != DialogResult.None) dialog.DialogResult = result;
         }
 
         private static IEnumerable<Form> OpenForms()
@@ -229,10 +262,10 @@ namespace FindInMidi.Tests
             return Form;
         }
 
+        /// <summary>The folders stay: lists log into the standard folder when they are finalized.</summary>
         public void Dispose()
         {
             if (Form != null) Form.Dispose();
-            try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }
 }
@@ -308,6 +341,53 @@ namespace FindInMidi.Tests
             System.Collections.Generic.List<T> list = new System.Collections.Generic.List<T>();
             foreach (object o in e) list.Add((T)o);
             return list;
+        }
+    }
+}
+
+namespace FindInMidi.Tests
+{
+    /// <summary>Stand-in programs for the tests: a player that writes down what it was handed.</summary>
+    static class Programs
+    {
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "fim-bin-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        public static readonly string Log = Path.Combine(Dir, "log");
+
+        /// <summary>Writes the program and puts its folder first in PATH, where xdg-open is looked up.</summary>
+        public static string Make(string name)
+        {
+            Directory.CreateDirectory(Dir);
+            string path = Path.Combine(Dir, name);
+            File.WriteAllText(path, "#!/bin/sh\nfor a in \"$@\"; do echo \"" + name + " [$a]\" >> '" + Log + "'; done\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + path + "'").WaitForExit();
+            string pathVariable = Environment.GetEnvironmentVariable("PATH");
+            if (!pathVariable.StartsWith(Dir))
+                Environment.SetEnvironmentVariable("PATH", Dir + ":" + pathVariable);
+            return path;
+        }
+
+        /// <summary>The lines written since the last call, once the programs have run.</summary>
+        public static List<string> Calls(int expected)
+        {
+            for (int i = 0; i < 50 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < expected); i++)
+                Thread.Sleep(100);
+            List<string> lines = File.Exists(Log) ? new List<string>(File.ReadAllLines(Log)) : new List<string>();
+            File.Delete(Log);
+            return lines;
+        }
+    }
+
+    static class FileDialogs
+    {
+        /// <summary>Types the path into Mono's file dialog and presses its Open or Save button.</summary>
+        public static DialogResult Choose(Form form, string path)
+        {
+            if (form.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return DialogResult.None;
+            foreach (Control c in form.Controls)
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = path;
+            foreach (Control c in form.Controls)
+                if (c is Button && (c.Text == "Open" || c.Text == "Save")) ((Button)c).PerformClick();
+            return DialogResult.None;
         }
     }
 }

@@ -8,9 +8,11 @@ runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 out=$(mktemp)
 HOME=$(mktemp -d) MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/FindInMidi.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$out" | tail -n 1)
-total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
-failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
-[ -n "$summary" ] || { total=0; errors=1; failed=0; skipped=0; }
+if [ -n "$summary" ]; then
+    read -r total errors failed skipped < <(sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/' <<<"$summary")
+else
+    total=$(grep -c "\[FAIL\]" "$out"); errors=0; failed=$((total > 0 ? total : 1)); skipped=0; total=$failed
+fi
 failed=$((failed + errors))
 echo "$((total - failed - skipped)) passed, $failed failed"
 [ "$failed" -eq 0 ] && [ "$total" -gt 0 ]
