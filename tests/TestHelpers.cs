@@ -369,7 +369,7 @@ namespace FindInMidi.Tests
         /// <summary>The lines written since the last call, once the programs have run.</summary>
         public static List<string> Calls(int expected)
         {
-            for (int i = 0; i < 50 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < expected); i++)
+            for (int i = 0; i < 50 && expected > 0 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < expected); i++)
                 Thread.Sleep(100);
             List<string> lines = File.Exists(Log) ? new List<string>(File.ReadAllLines(Log)) : new List<string>();
             File.Delete(Log);
