@@ -800,6 +800,7 @@ namespace FindInMidi
             this.toolStripTextBoxDatei.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
             this.toolStripTextBoxDatei.ReadOnly = true;
             this.toolStripTextBoxDatei.Size = new System.Drawing.Size(262, 25);
+            this.toolStripTextBoxDatei.TextBox.MinimumSize = new System.Drawing.Size(262, 0);
             this.toolStripTextBoxDatei.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // toolStripLabelAnzahl
@@ -812,6 +813,7 @@ namespace FindInMidi
             // 
             this.toolStripTextBoxAnzahl.Name = "toolStripTextBoxAnzahl";
             this.toolStripTextBoxAnzahl.Size = new System.Drawing.Size(100, 25);
+            this.toolStripTextBoxAnzahl.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripLabelAktuelleDatei
             // 
@@ -823,6 +825,7 @@ namespace FindInMidi
             // 
             this.toolStripTextBoxAktuelleDatei.Name = "toolStripTextBoxAktuelleDatei";
             this.toolStripTextBoxAktuelleDatei.Size = new System.Drawing.Size(100, 25);
+            this.toolStripTextBoxAktuelleDatei.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripLabelIncludeTracks
             // 

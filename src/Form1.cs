@@ -1314,6 +1314,9 @@ namespace FindInMidi
         {
             IniDatei iniFile = new IniDatei();
             StringCollection sFileNames;
+            // Mono's tool strip keeps the mouse while its button's handler runs; released, the
+            // "Suche abbrechen" button can be clicked during the scan.
+            toolStripMain.Capture = false;
             this.Cursor = Cursors.WaitCursor;
             toolStripProgressBar1.Visible = true;
             toolStripButton1.Visible = false;
