@@ -405,7 +405,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 activeRow = value;
-                if (value == null || view.ColumnCount == 0)
+                if (value == null || view.ColumnCount == 0 || value.ViewIndex >= view.RowCount)
                     return;
                 view.ClearSelection();
                 try
