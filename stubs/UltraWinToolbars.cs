@@ -412,7 +412,11 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private void Rebuild()
         {
+            // The old strips are disposed here: left to the finalizer, Mono lays them out after their fonts are gone.
+            List<Control> old = new List<Control>();
+            foreach (Control strip in Controls) old.Add(strip);
             Controls.Clear();
+            foreach (Control strip in old) strip.Dispose();
             items.Clear();
             int height = 0;
             if (manager != null && dockedPosition == DockedPosition.Top)

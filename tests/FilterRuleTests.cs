@@ -90,6 +90,7 @@ namespace FindInMidi.Tests
             Assert.True(utils.MatchText(row, info, ref grid, ref liste));
             ini.setSearchInGridTexte("false");
             Assert.False(utils.MatchText(null, info, ref grid, ref liste));
+            grid.Dispose();
             Directory.Delete(dir, true);
         }
     }
