@@ -268,8 +268,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class DoubleClickCellEventArgs : EventArgs
     {
-        public DoubleClickCellEventArgs(UltraGridCell cell) { Cell = cell; }
-        public UltraGridCell Cell { get; private set; }
     }
 
     public class AfterSelectChangeEventArgs : EventArgs
@@ -278,13 +276,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg)
+        public BeforeRowsDeletedEventArgs(bool displayPromptMsg)
         {
-            Rows = rows;
             DisplayPromptMsg = displayPromptMsg;
         }
 
-        public UltraGridRow[] Rows { get; private set; }
         public bool DisplayPromptMsg { get; set; }
     }
 
@@ -447,7 +443,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             List<UltraGridRow> selected = SelectedRowList();
             if (selected.Count == 0) return;
-            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(selected.ToArray(), displayPromptMsg);
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(displayPromptMsg);
             if (BeforeRowsDeleted != null)
                 BeforeRowsDeleted(this, e);
             if (e.Cancel) return;
@@ -657,7 +653,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0 || e.RowIndex >= shown.Count || e.ColumnIndex < 0) return;
             UltraGridRow row = shown[e.RowIndex] as UltraGridRow;
             if (row != null && DoubleClickCell != null)
-                DoubleClickCell(this, new DoubleClickCellEventArgs(row.Cells[e.ColumnIndex]));
+                DoubleClickCell(this, new DoubleClickCellEventArgs());
         }
 
         private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -88,8 +88,6 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab tab) { Tab = tab; }
-        public UltraTab Tab { get; private set; }
     }
 
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
@@ -205,7 +203,7 @@ namespace Infragistics.Win.UltraWinTabControl
             foreach (UltraTab other in tabs)
                 other.Button.Checked = other == tab;
             if (raise && SelectedTabChanged != null)
-                SelectedTabChanged(this, new SelectedTabChangedEventArgs(tab));
+                SelectedTabChanged(this, new SelectedTabChangedEventArgs());
             if (hadFocus && page != null)
                 page.SelectNextControl(null, true, true, true, false);
         }

@@ -11,7 +11,7 @@ namespace Infragistics.Win
     public enum GradientStyle { None, Vertical, Horizontal, ForwardDiagonal }
     public enum GradientAlignment { Element }
     public enum Alpha { Transparent }
-    public enum HAlign { Default, Left, Center, Right }
+    public enum HAlign { Default, Left, Center }
     public enum VAlign { Default, Middle }
     public enum UIElementBorderStyle { Solid, Dotted }
     public enum UIElementButtonStyle { Flat }
