@@ -300,9 +300,11 @@ namespace FindInMidi
             // Every handler that works with aDataGrid and aMidiDateiListe uses this index, so it
             // has to be updated before anything else runs on a tab switch.
             nIndexOfCurrentTab = tab.ActiveTab.Index;
-            // Convert.ToString turns a null entry into an empty string. Tabs that never had a
-            // filter therefore clear the combo box.
-            toolStripFunktionenCB_Filter.Text = Convert.ToString(sCurrentFilter[nIndexOfCurrentTab]);
+            // A tab that never had a filter has a null entry, which clears the combo box. The box
+            // is set only when its text differs, since Mono raises TextChanged on every setting
+            // and the tab would be filtered again onto a copy of its list.
+            if (toolStripFunktionenCB_Filter.Text != (sCurrentFilter[nIndexOfCurrentTab] ?? ""))
+                toolStripFunktionenCB_Filter.Text = Convert.ToString(sCurrentFilter[nIndexOfCurrentTab]);
             updateToolSettingsOnForm();
         }
         /// <summary>

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace FindInMidi.Tests
@@ -136,7 +137,7 @@ namespace FindInMidi.Tests
         }
 
         [Fact]
-        public void Loeschen_FromListOnly_FromListAndDisk_OrCancelled()
+        public void Loeschen_FromListOnly_FromListAndDisk_OrCancelled_AlsoOnAnOpenedList()
         {
             Ui.Run(() =>
             {
@@ -156,6 +157,21 @@ namespace FindInMidi.Tests
                     Assert.True(File.Exists(Path.Combine(app.MidiDir, "Piano.mid")));
                     Assert.False(File.Exists(Path.Combine(app.MidiDir, "Ballade.mid")));
                     Assert.Equal(3, new csMidiDateiListe(Path.Combine(app.Std, "FindInMidi.xml")).dtMidiDatei.Rows.Count);
+
+                    // On a tab opened from a saved list, the delete reaches that list's file.
+                    string saved = Path.Combine(app.Std, "rock.xml");
+                    File.Copy(Path.Combine(app.Std, "FindInMidi.xml"), saved);
+                    File.Copy(Path.Combine(app.Std, "FindInMidi_Texte.xml"), Path.Combine(app.Std, "rock_Texte.xml"));
+                    using (new Dialogs(f => FileDialogs.Choose(f, saved)))
+                        Reflect.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.O));
+                    UltraTabControl tabs = Reflect.Get<UltraTabControl>(form, "ultraTabControl");
+                    tabs.SelectedTab = tabs.Tabs[1];
+                    User.ClickRow(User.Grid(form, 1), "Karaoke.mid");
+                    using (new Dialogs(f => f is dlgDelete ? DialogResult.OK : DialogResult.None))
+                        User.Click(form, "loeschenToolStripMenuItem");
+                    System.Data.DataTable liste = new csMidiDateiListe(saved).dtMidiDatei;
+                    Assert.Equal(2, liste.Rows.Count);
+                    Assert.Empty(liste.Select("Name = 'Karaoke.mid'"));
                 }
             });
         }
