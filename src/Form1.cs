@@ -505,6 +505,9 @@ namespace FindInMidi
             // The dialog is shown again as long as it returns No. Only OK applies the options.
             while (result == System.Windows.Forms.DialogResult.No)
             {
+                // Each showing starts from None, as on .NET; Mono keeps the last No, so Cancel
+                // and the close box would return No again.
+                aDlgOption.DialogResult = System.Windows.Forms.DialogResult.None;
                 result = aDlgOption.ShowDialog();
             }
             if (result == System.Windows.Forms.DialogResult.OK)

@@ -131,7 +131,7 @@ namespace FindInMidi.Tests
         }
 
         [Fact]
-        public void Options_AreStoredAndShown_AnEmptyFolderIsRefused_CancelStoresNothing()
+        public void Options_AreStoredAndShown_AnEmptyFolderIsRefused_CancelAfterARefusalStoresNothing()
         {
             Ui.Run(() =>
             {
@@ -161,14 +161,18 @@ namespace FindInMidi.Tests
                     Assert.Equal("false", ini.getShowTextWithLyrics());
                     Assert.Equal(app.Std, Reflect.Get<ToolStripTextBox>(form, "tSMainTextBoxSuchPfad").Text);
 
+                    // A refused OK with an empty player, then Cancel; a third showing would store "/other".
+                    shown = 0;
                     using (new Dialogs(f =>
                     {
-                        if (!(f is dlgOption)) return DialogResult.None;
-                        Reflect.Get<TextBox>(f, "tbExternalPlayer").Text = "/other";
-                        Reflect.Get<Button>(f, "btCancel").PerformClick();
+                        if (!(f is dlgOption)) return DialogResult.OK;
+                        shown++;
+                        Reflect.Get<TextBox>(f, "tbExternalPlayer").Text = shown == 1 ? "" : "/other";
+                        Reflect.Get<Button>(f, shown == 2 ? "btCancel" : "btFertig").PerformClick();
                         return DialogResult.None;
                     }))
                         User.Click(form, "tSMainButtonOptions");
+                    Assert.Equal(2, shown);
                     Assert.Equal("/usr/bin/player", ini.getExternalPlayer());
                 }
             });
