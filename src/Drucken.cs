@@ -26,6 +26,8 @@ namespace FindInMidi
                 pd = new PrintDocument();
                 DruckDialog = new PrintDialog();
                 DruckDialog.Document = pd;
+                // Without a list or file the print has no lines and gives an empty page.
+                Zeilen = new ArrayList();
             }
             public void DruckDialogAnzeigen()
             {
@@ -105,7 +107,9 @@ namespace FindInMidi
                 pd = new PrintDocument();
                 PrintDialog DruckDialog = new PrintDialog();
                 DruckDialog.Document = pd;
-                DruckDialog.ShowDialog();
+                // Cancel in the print dialog prints nothing.
+                if (DruckDialog.ShowDialog() != DialogResult.OK)
+                    return;
 
                 try
                 {

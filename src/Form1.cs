@@ -19,10 +19,10 @@ namespace FindInMidi
 	{
         #region Designer 相关
         //使用数组，用于操作界面中的Grid、TabPage
-        private csMidiDateiListe[]                      aMidiDateiListe = new csMidiDateiListe[10];
+        private csMidiDateiListe[]                      aMidiDateiListe = new csMidiDateiListe[20];
         private Infragistics.Win.UltraWinGrid.UltraGrid[]               aDataGrid = new Infragistics.Win.UltraWinGrid.UltraGrid[20];
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl[] uTabPageControl = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl[20];
-        private string[]                                sCurrentFilter = new string[10];       //Filter des aktuelle ausgegebenen dataSets
+        private string[]                                sCurrentFilter = new string[20];       //Filter des aktuelle ausgegebenen dataSets
         private int[]                                   nActiveTool = new int[20];
 		#endregion
 
@@ -280,8 +280,8 @@ namespace FindInMidi
         private void CreateTabPage(csMidiDateiListe mMidiDateiListe, string sGridName, string sTabName, string sTabPraefix)
         {
             // The new tab's slot in the parallel arrays is the current tab count, so tabs, grids,
-            // lists and filters share one index. aMidiDateiListe and sCurrentFilter hold 10
-            // entries and the grid and page arrays hold 20, so at most ten tabs fit here in total.
+            // lists and filters share one index. All these arrays hold 20 entries, so at most
+            // twenty tabs fit here in total.
             int nCount = ultraTabControl.Tabs.Count;
             aMidiDateiListe[nCount] = mMidiDateiListe;
             aDataGrid[nCount] = new Infragistics.Win.UltraWinGrid.UltraGrid();
@@ -976,7 +976,7 @@ namespace FindInMidi
                 try
                 {
                     // The Grid_DragEnter check allows only file drops. Errors during the drop are
-                    // caught and dropped, so a bad drop adds nothing.
+                    // caught and written to the log, so a bad drop adds nothing or only part.
                     MeineDropDateien = (string[])(e.Data.GetData(DataFormats.FileDrop, true));
                     foreach (string Datei in MeineDropDateien)
                     {
@@ -987,6 +987,7 @@ namespace FindInMidi
                 catch(System.Exception ex)
                 {
                     string msg = ex.Message;
+                    Protokoll.AddWithWrite(msg);
                 }
             }
         }
@@ -1012,6 +1013,7 @@ namespace FindInMidi
         public void SearchInGrid()
         {
             UltraGridRow row;
+            bool bErsteZeilePruefen;
 
             // Searching starts after the active row. With no active row, or when on the last row,
             // it starts from the first row.
@@ -1020,18 +1022,23 @@ namespace FindInMidi
             else
                 if (row == gridSearch.GetRow(ChildRow.Last))
                 row = gridSearch.GetRow(ChildRow.First);
+            // A search that starts over at the first row tests that row itself too.
+            bErsteZeilePruefen = (gridSearch.ActiveRow == null || gridSearch.ActiveRow == gridSearch.GetRow(ChildRow.Last));
             if (m_searchInfo.searchDirection == SearchDirectionEnum.Down)
             {
                 while (row != null)
                 {
                     // The step to the next row comes before the match test, so the starting row
-                    // itself is never checked again.
-                    row = row.GetSibling(SiblingRow.Next);
+                    // itself is never checked again, unless the search starts over at the first row.
+                    if (!bErsteZeilePruefen)
+                        row = row.GetSibling(SiblingRow.Next);
+                    bErsteZeilePruefen = false;
                     if (this.utils.MatchText(row, m_searchInfo, ref gridSearch, ref aMidiDateiListe[nIndexOfCurrentTab]))
                     {
                         // In Down mode the previous row's selection is cleared before the match
                         // becomes the active row.
-                        gridSearch.ActiveRow.Selected = false;
+                        if (gridSearch.ActiveRow != null)
+                            gridSearch.ActiveRow.Selected = false;
                         gridSearch.ActiveRow = row;
                         if (m_oColumn != null)
                         {
@@ -1065,7 +1072,9 @@ namespace FindInMidi
                 //search the next one
                 while (row != null)
                 {
-                    row = row.GetSibling(SiblingRow.Next);
+                    if (!bErsteZeilePruefen)
+                        row = row.GetSibling(SiblingRow.Next);
+                    bErsteZeilePruefen = false;
                     if (this.utils.MatchText(row, m_searchInfo, ref gridSearch, ref aMidiDateiListe[nIndexOfCurrentTab]))
                     {
                         gridSearch.ActiveRow = row;
@@ -1092,14 +1101,14 @@ namespace FindInMidi
                     }
                 }
             }
-            // When nothing is found, the user can restart from the first row. Yes calls this
-            // method again starting from there.
+            // When nothing is found, the user can restart from the first row. Yes makes the last
+            // row active, so the call again starts over at the first row and tests it.
             DialogResult response = MessageBox.Show("Die letzte Zeile wurde erreicht. Am anfang weitersuchen?", "Find in Midi Schnellsuche",
                 System.Windows.Forms.MessageBoxButtons.YesNo,
                 MessageBoxIcon.None);     //use defaults
             if (response == DialogResult.Yes)
             {
-                row = gridSearch.GetRow(ChildRow.First);
+                row = gridSearch.GetRow(ChildRow.Last);
                 gridSearch.ActiveRow = row;
                 SearchInGrid();
             }
@@ -1829,10 +1838,10 @@ namespace FindInMidi
             {
                 foreach (string filepath in sFileNames)
                 {
-                    // Only paths containing ".mid" are taken, and paths already in the list are
-                    // skipped. New files get the next free number and have their tracks read at
-                    // once.
-                    if(filepath.Contains(".mid"))
+                    // Only paths containing ".mid", in any case, are taken, and paths already in
+                    // the list are skipped. New files get the next free number and have their
+                    // tracks read at once.
+                    if(filepath.ToLower().Contains(".mid"))
                     {
                         if (this.aMidiDateiListe[nIndexOfCurrentTab].getIsFileNew(filepath))
                         {

@@ -49,10 +49,8 @@ namespace FindInMidi
                 rkFindInMidi.SetValue("StandardPfad", "");
                 rkFindInMidi.SetValue("SuchPfad", "");
                 rkFindInMidi.SetValue("IncludeSubDirs", "false");
-                // This default is written under PlayerType, but getPlayerType and setPlayerType
-                // use the value name Player. On a fresh key, getPlayerType therefore returns null
-                // until setPlayerType has run once.
-                rkFindInMidi.SetValue("PlayerType", "Internal");
+                // Written under Player, the value name that getPlayerType and setPlayerType use.
+                rkFindInMidi.SetValue("Player", "Internal");
                 rkFindInMidi.SetValue("ExternalPlayer", "");
                 rkFindInMidi.SetValue("FilterDirect", "false");
                 rkFindInMidi.SetValue("TracksAtOnce", "true");
@@ -121,7 +119,7 @@ namespace FindInMidi
         }
 
         /// <summary>
-        /// Reads the value named Player, not the PlayerType value that InitRegistry seeds.
+        /// Reads the value named Player, which InitRegistry seeds with "Internal".
         /// </summary>
         public string getPlayerType()
         {
@@ -516,12 +514,12 @@ namespace FindInMidi
         /// <summary>
         /// Joins the entries with ';'. The check i++ &lt; Count holds for every entry, because i is
         /// at most Count-1 before the increment, so a separator is appended after the last entry
-        /// too: ["a","b"] gives "a;b;". An empty list stores null, and SetValue throws
-        /// ArgumentNullException on null.
+        /// too: ["a","b"] gives "a;b;", the format AddFilterToOptions writes. An empty list stores
+        /// an empty text.
         /// </summary>
         public void setUsedFilters (ArrayList alUsedFilters)
         {
-            string strUsedFilters = null;
+            string strUsedFilters = "";
             int i = 0;
 
             foreach (string str in alUsedFilters )
@@ -538,18 +536,18 @@ namespace FindInMidi
         }
 
         /// <summary>
-        /// Same joining as setUsedFilters, with a trailing ';': ["x"] gives "x;". An empty list
-        /// passes null to SetValue, which throws.
+        /// Joins the entries with ';' between them, as addUserButton does: ["x","y"] gives "x;y".
+        /// An empty list stores an empty text.
         /// </summary>
         public void setUserButtons(ArrayList alUserButtons)
         {
-            string sUserButtons = null;
+            string sUserButtons = "";
             int i = 0;
 
             foreach (string str in alUserButtons)
             {
                 sUserButtons += str;
-                if (i++ < alUserButtons.Count)
+                if (++i < alUserButtons.Count)
                 {
                     sUserButtons += ";";
                 }
@@ -559,8 +557,7 @@ namespace FindInMidi
         }
 
         /// <summary>
-        /// Appends one button name unless it already occurs in the stored text. Contains is a
-        /// substring test, so "ab" blocks adding "a".
+        /// Appends one button name unless it is already one of the stored entries.
         /// </summary>
         public void addUserButton(string sUserButton)
         {
@@ -568,13 +565,13 @@ namespace FindInMidi
 
             if (sUserButton != null)
             {
-                // This is null if the value is missing, and Contains would then throw.
+                // This is null if the value is missing.
                 sUserButtons = this.getUserButtons();
-                if (!sUserButtons.Contains(sUserButton))
+                if (!new Utilities().SeparateString(sUserButtons, ';').Contains(sUserButton))
                 {
-                    // Puts ';' in front of the new entry. After the list setter's trailing ';'
-                    // this gives "x;;y", and on an empty start value it gives ";y".
-                    sUserButtons = sUserButtons + ";" + sUserButton;
+                    // Puts ';' in front of the new entry, "x" gives "x;y"; an empty or missing
+                    // start value takes the entry alone.
+                    sUserButtons = string.IsNullOrEmpty(sUserButtons) ? sUserButton : sUserButtons + ";" + sUserButton;
                     this.setUserButtons(sUserButtons);
                 }
             }

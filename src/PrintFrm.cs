@@ -54,7 +54,9 @@ namespace FindInMidi
 			// DataSource carries over, not its layout or settings.
 			this.gridPrint.DataSource = uGrid.DataSource;
 			// The preview opens modally before the constructor returns, so the caller waits here
-			// until the dialog closes.
+			// until the dialog closes. Its Load reads the zoom combo, which the form's Load has not
+			// filled yet.
+			PopulateZoomCombo();
 			this.ultraPrintPreviewDialog1.ShowDialog(this);
 		}
 

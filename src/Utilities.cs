@@ -332,15 +332,12 @@ namespace FindInMidi
             }
             else if (m_searchInfo.searchContent == SearchContentEnum.StartOfField)
             {
-                // In StartOfField mode the shorter string is compared with the start of the longer
-                // one. Cell "BACH" therefore matches both "BA" and "BACHWERKE", and an empty cell
-                // matches any search string.
-                if (userString.Length >= cellValue.Length)
+                // In StartOfField mode the cell must start with the search string. Cell "BACH"
+                // therefore matches "BA" but not "BACHWERKE", and an empty cell matches only an
+                // empty search string.
+                if (userString.Length > cellValue.Length)
                 {
-                    if (userString.Substring(0, cellValue.Length) == cellValue)
-                    { return true; }
-                    else
-                    { return false; }
+                    return false;
                 }
                 else
                 {
@@ -382,6 +379,8 @@ namespace FindInMidi
             	myProcess.StartInfo.FileName = sDateiname;
                 myProcess.Start();
             }
+            // The started program runs on; only this process handle is released.
+            myProcess.Dispose();
         }
 
         /// <summary>
@@ -410,8 +409,8 @@ namespace FindInMidi
         }
 
         /// <summary>
-        /// True if any path contains ".mid" anywhere, compared case-sensitively. "A.MID" does not
-        /// count, while "a.midi" or "x.mid.txt" do.
+        /// True if any path contains ".mid" anywhere, in any case. "A.MID" counts, and so do
+        /// "a.midi" or "x.mid.txt".
         /// </summary>
         public bool isMidiFileInClipboard()
         {
@@ -423,7 +422,7 @@ namespace FindInMidi
 
                 foreach (string s in oClipBoardData)
                 {   
-                    if (s.Contains(".mid"))
+                    if (s.ToLower().Contains(".mid"))
                     {
                         tmp = true; 
                         break;

@@ -43,6 +43,42 @@ namespace FindInMidi.Tests
         }
 
         [Fact]
+        public void Drucken_CancelInThePrintDialogPrintsNothing_WithoutLinesNothingFails()
+        {
+            Ui.Run(() =>
+            {
+                string datei = Path.GetTempFileName();
+                File.WriteAllLines(datei, new[] { "eins", "zwei" });
+                using (Dialogs dialogs = new Dialogs(f => DialogResult.Cancel))
+                {
+                    Drucken druck = new Drucken(datei);
+                    Assert.Single(dialogs.Texts);
+                    Assert.Equal(0, Reflect.Get<int>(druck, "iNaechsteZeile"));
+
+                    new Drucken().DruckStarten();
+                    Assert.Single(dialogs.Texts);
+                }
+            });
+        }
+
+        [Fact]
+        public void Settings_AFreshKeyHasThePlayerType_ListsAreJoinedAsTheirReadersSplitThem()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\FindinMidi", false);
+            IniDatei ini = new IniDatei();
+            Assert.Equal("Internal", ini.getPlayerType());
+
+            ini.setUsedFilters(new System.Collections.ArrayList());
+            Assert.Equal("", ini.getUsedFilters());
+            ini.setUsedFilters(new System.Collections.ArrayList { "a", "b" });
+            Assert.Equal("a;b;", ini.getUsedFilters());
+            ini.setUserButtons(new System.Collections.ArrayList());
+            Assert.Equal("", ini.getUserButtons());
+            ini.setUserButtons(new System.Collections.ArrayList { "x", "y" });
+            Assert.Equal("x;y", ini.getUserButtons());
+        }
+
+        [Fact]
         public void ProcessFile_HandsThePathAsOneArgument_QuotedOnlyOnce()
         {
             string player = Programs.Make("player");

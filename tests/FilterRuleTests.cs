@@ -61,6 +61,8 @@ namespace FindInMidi.Tests
             info.searchContent = SearchContentEnum.StartOfField;
             Assert.True(utils.Match("bach", "Bachwerke", info));
             Assert.False(utils.Match("werke", "Bachwerke", info));
+            Assert.False(utils.Match("bachwerke", "Bach", info));
+            Assert.False(utils.Match("bach", "", info));
         }
 
         [Fact]

@@ -96,7 +96,9 @@ namespace FindInMidi.Tests
                     Assert.True(Reflect.Get<UltraToolbarsManager>(form, "ultraToolbarsManagerTab").Toolbars[2].Visible);
                     User.ClickTool(form, "UserPiece");
                     Assert.Equal(new[] { "Piano.mid" }, User.Names(User.Grid(form, 0)).ToArray());
-                    Assert.Contains("Piece", new IniDatei().getUserButtons());
+                    Reflect.Get<ToolStripComboBox>(form, "toolStripFunktionenCB_Filter").Text = "Pie";
+                    User.Click(form, "toolStripFunktionenButton_CreateUserButton");
+                    Assert.Equal("Piece;Pie", new IniDatei().getUserButtons());
                     form.Dispose();
 
                     form = app.Start();
@@ -131,6 +133,21 @@ namespace FindInMidi.Tests
                     }
                     Assert.Equal("Rock Anthem", grid.ActiveRow.Cells["Track1"].Value);
 
+                    // Text only in the first row: found again after the wrap question.
+                    grid.ActiveRow = grid.Rows[0];
+                    ((TextBoxTool)manager.Tools["TextBoxToolSearchInGrid"]).Text = (string)grid.Rows[0].Cells["Track1"].Value;
+                    int asked = 0;
+                    using (new Dialogs(f => ++asked == 1 ? DialogResult.Yes : DialogResult.No))
+                        User.ClickTool(form, "ButtonToolSearchInGrid");
+                    Assert.Equal(1, asked);
+                    Assert.Same(grid.Rows[0], grid.ActiveRow);
+
+                    // Without an active row the search starts at the first row.
+                    grid.ActiveRow = null;
+                    ((TextBoxTool)manager.Tools["TextBoxToolSearchInGrid"]).Text = "Jazz Standard";
+                    User.ClickTool(form, "ButtonToolSearchInGrid");
+                    Assert.Equal("Jazz.mid", grid.ActiveRow.Cells["Name"].Value);
+
                     User.Click(form, "suchenToolStripMenuItem");
                     Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
                     Assert.IsType<dlgSearch>(dialog);
@@ -154,6 +171,10 @@ namespace FindInMidi.Tests
                     User.ClickTool(form, "Tab erzeugen");
                     Assert.Equal("FindInMidi Format1", Tabs(form).Tabs[1].Text);
                     Assert.Equal(3, User.Grid(form, 1).Rows.Count);
+
+                    // An eleventh tab and more.
+                    for (int i = 0; i < 10; i++) User.ClickTool(form, "Tab erzeugen");
+                    Assert.Equal(12, Tabs(form).Tabs.Count);
                 }
             });
         }
