@@ -133,14 +133,20 @@ namespace FindInMidi
 
         /// <summary>
         /// Locks the call so that concurrent callers, after setCurrentFile and
-        /// setCurrentFileNumber, do not interleave rows. Exit sits outside any finally block, so an
-        /// exception while reading leaves the lock held.
+        /// setCurrentFileNumber, do not interleave rows. Exit sits in a finally block, so an
+        /// exception while reading releases the lock too.
         /// </summary>
         public void addTracksFromMididatei (  )
         {
             Monitor.Enter(lockvar);
-            this.addTracksFromMididateiInternal();
-            Monitor.Exit(lockvar);
+            try
+            {
+                this.addTracksFromMididateiInternal();
+            }
+            finally
+            {
+                Monitor.Exit(lockvar);
+            }
         }
 
         private void addTracksFromMididateiInternal()

@@ -39,9 +39,9 @@ namespace FindInMidi
                 header.HeaderType = CopyChars(4);
                 header.DataLength = new byte[4];
                 header.DataLength = CopyBytes(4);
-                header.FileType = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
-                header.CountTracks = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
-                header.Division = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
+                header.FileType = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.CountTracks = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.Division = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
             }
             catch (Exception e)
             {
@@ -73,9 +73,9 @@ namespace FindInMidi
                 header.HeaderType = CopyChars(4);
                 header.DataLength = new byte[4];
                 header.DataLength = CopyBytes(4);
-                header.FileType = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
-                header.CountTracks = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
-                header.Division = (Int16)((Int16)CopyByte() * 16 + (Int16)CopyByte());
+                header.FileType = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.CountTracks = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.Division = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
             }
             catch (Exception e)
             {
@@ -178,7 +178,8 @@ namespace FindInMidi
         {
             Boolean bMidiFile = false;
 
-            if (Datei != null)
+            // A file shorter than four bytes has no header id.
+            if (Datei != null && header.HeaderType != null)
             {
                 // Only the first two characters are compared, so any header id starting with "MT"
                 // passes.
@@ -193,6 +194,9 @@ namespace FindInMidi
         private ArrayList readHeader()
         {
             ArrayList mtheader = new ArrayList();
+            // A file that could not be opened has no reader and no header.
+            if (srcReader == null)
+                return mtheader;
             srcReader.BaseStream.Position = 0;
 
             // ReadString expects length-prefixed strings. Failed reads are swallowed, so the list
@@ -301,11 +305,14 @@ namespace FindInMidi
                             case 0x90:
                             case 0xA0:
                             case 0xB0:
-                            case 0xD0:
                             case 0xE0:
                                 CopyBytes(2);
                                 break;
+                            // Program change and channel pressure carry one data byte.
                             case 0xC0:
+                            case 0xD0:
+                                CopyByte();
+                                break;
                             case 0xF0:
                                 byte data = 0;
                                 // Bytes are skipped until 0xF7 or the end of the stream, so the
@@ -338,11 +345,14 @@ namespace FindInMidi
         {
             ArrayList albAlle;
 
-            // With no tracks, a single message is returned and the lyrics flag is cleared.
+            // With no tracks, the message stands alone in the last of the eight text groups that
+            // callers read, and the lyrics flag is cleared.
             if (header.CountTracks == 0)
             {
                 albAlle = new ArrayList();
-                albAlle.Add("Kein Track gefunden!");
+                for (int i = 0; i < 7; i++)
+                    albAlle.Add(new ArrayList());
+                albAlle.Add(new ArrayList(new string[] { "Kein Track gefunden!" }));
                 m_HasLyrics = false;
             }
             else
@@ -513,7 +523,7 @@ namespace FindInMidi
             Int64 n64 = 0;
             for (int i = 0; i < bytes.Length; i++)
             {
-                n64 += (int)bytes[i] << (i * 8);
+                n64 += (Int64)bytes[i] << (i * 8);
             }
             return n64;
         }
@@ -557,7 +567,9 @@ namespace FindInMidi
             {
                 try
                 {
-                    cReturn = srcReader.ReadChars(count);
+                    // Each byte becomes the char with the same code, 0 to 255, as in the array-based
+                    // CopyChars, so count chars take exactly count bytes.
+                    cReturn = System.Text.Encoding.GetEncoding(28591).GetChars(srcReader.ReadBytes(count));
                 }
                 catch (Exception e)
                 {
@@ -927,11 +939,14 @@ namespace FindInMidi
                             case 0x90:
                             case 0xA0:
                             case 0xB0:
-                            case 0xD0:
                             case 0xE0:
                                 CopyBytes(2, nPositionByteArray);
                                 break;
+                            // Program change and channel pressure carry one data byte.
                             case 0xC0:
+                            case 0xD0:
+                                CopyBytes(1, nPositionByteArray);
+                                break;
                             case 0xF0:
                                 byte data = 0;
                                 while (data != 0xF7 && nPositionByteArray < byteArray.Length && data != 0xFF)   // stop when track data ended
@@ -964,6 +979,9 @@ namespace FindInMidi
 
         private void byteArrayFuellen()
         {
+            // A file that could not be opened has no reader and nothing to load.
+            if (srcReader == null)
+                return;
             srcReader.BaseStream.Position = 0;
             // The array is sized to the file length, so it can hold an offset for every byte.
             // Unused entries stay 0 and act as the end marker.

@@ -257,7 +257,8 @@ namespace FindInMidi
 		                       string sHasLyrics )
 		{
 			// LoadDataRow with true looks up the row by primary key and accepts the change; these
-			// tables define no primary key, so the row is added.
+			// tables define no primary key, so an existing row is looked up by its number and
+			// only a new number is added.
 			object[] rowValues = {Nummer,
 			                 Dateiname,
 			                 Format,
@@ -265,7 +266,16 @@ namespace FindInMidi
 			                 sTrack1,
 			                 sVerzeichnis,
 			                 sSize,
-			                 sHasLyrics}; dtMidiDatei.LoadDataRow(rowValues,true);
+			                 sHasLyrics};
+			foreach (DataRow dr in dtMidiDatei.Rows)
+			{
+				if (dr["Nr"].Equals(Convert.ToInt16(Nummer)))
+				{
+					dr.ItemArray = rowValues;
+					return;
+				}
+			}
+			dtMidiDatei.LoadDataRow(rowValues,true);
 		}
 
 		private void CopyRow(System.Data.DataRow rRow)
@@ -458,7 +468,9 @@ namespace FindInMidi
 						else
 							if ((sTemp.IndexOf('/') >= 0) || (sTemp.IndexOf('\\') >= 0))
 						{
-							ret.Add(sTempText);
+							// Before the first line break nothing is buffered yet.
+							if (sTempText != null)
+								ret.Add(sTempText);
 							sTempText = null;
 							sTempText = sTemp.Substring(1);
 						}
@@ -623,8 +635,9 @@ namespace FindInMidi
             };
             DataRow[] drs;
             // Row i of dtMidiDatei is compared with all later rows; rows moved out of
-            // dtSearchFields are not removed from dtMidiDatei, so indexes stay valid.
-            for (int i = 0; i < dtSearchFields.Rows.Count - 1; i++)
+            // dtSearchFields are not removed from dtMidiDatei, so indexes stay valid and every
+            // row but the last is a source row.
+            for (int i = 0; i < this.dtMidiDatei.Rows.Count - 1; i++)
             {
                 // Find all dups of the given row
                 drs = FindDups(this.dtMidiDatei, i, cols);
@@ -808,7 +821,7 @@ namespace FindInMidi
 		public string getTrack1(int Index)
 		{
 			DataColumn dc = this.dtMidiDatei.Columns["Track1"];			
-			return dc.ToString();
+			return this.dtMidiDatei.Rows[Index][dc].ToString();
 		}
 		public string getDateiname(int Index)
 		{
@@ -916,6 +929,7 @@ namespace FindInMidi
 		                }
 		                else
 		                    ret.Add("Dies ist keine MidiDatei");
+		                this.mDatei.CloseDatei();
 		            }
 		            else
 		                ret.Add("Fehler beim Lesen von dtMidiDatei");

@@ -42,7 +42,9 @@ namespace FindInMidi.Tests
         {
             csMidiDateiListe liste = Liste();
             liste.updateZeile("5", "Ballade.mid", "1", "1", "Again", "/d", "1 KB", "False");
-            Assert.Equal(new[] { "Ballade.mid#2", "Ballade.mid#5", "Rock'n Roll.mid#1", "Rock'n Roll.mid#3" }, Names(liste.getDoppelte()));
+            liste.updateZeile("6", "Etude.mid", "1", "1", "Again", "/d", "1 KB", "False");
+            Assert.Equal(new[] { "Ballade.mid#2", "Ballade.mid#5", "Etude.mid#4", "Etude.mid#6", "Rock'n Roll.mid#1", "Rock'n Roll.mid#3" },
+                         Names(liste.getDoppelte()));
         }
 
         [Fact]

@@ -13,28 +13,33 @@ namespace FindInMidi.Tests
     public class GridJobTests
     {
         [Fact]
-        public void Scan_OneFolderThenWithSubfolders_FillsTheMainTabAndSavesTheList()
+        public void Scan_OneFolderThenWithSubfolders_FillsTheMainTabAndSavesTheList_AlsoWithEmptyOrCutOffFiles()
         {
             Ui.Run(() =>
             {
                 using (TestApp app = new TestApp())
                 {
+                    // An empty file and a MIDI file cut off after its header.
+                    File.WriteAllBytes(Path.Combine(app.MidiDir, "leer.mid"), new byte[0]);
+                    File.WriteAllBytes(Path.Combine(app.MidiDir, "kurz.mid"), System.Text.Encoding.ASCII.GetBytes("MThd\0\0\0\u0006\0\u0001"));
                     Form1 form = app.Start();
                     User.Scan(form, false);
                     UltraGrid grid = User.Grid(form, 0);
-                    Assert.Equal(5, grid.Rows.Count);
+                    Assert.Equal(7, grid.Rows.Count);
                     UltraGridRow kaputt = grid.Rows[User.Names(grid).IndexOf("kaputt.mid")];
                     Assert.Equal((short)-1, kaputt.Cells["Format"].Value);
+                    Assert.Equal((short)-1, grid.Rows[User.Names(grid).IndexOf("leer.mid")].Cells["Format"].Value);
+                    Assert.Equal("Kein Track gefunden!", grid.Rows[User.Names(grid).IndexOf("kurz.mid")].Cells["Track1"].Value);
                     UltraGridRow ballade = grid.Rows[User.Names(grid).IndexOf("Ballade.mid")];
                     Assert.Equal("True", ballade.Cells["Lyrics"].Value);
                     Assert.Equal("Sweet Ballade", ballade.Cells["Track1"].Value);
                     Assert.Equal(app.MidiDir, ballade.Cells["Verzeichnis"].Value);
 
                     User.Scan(form, true);
-                    Assert.Equal(7, grid.Rows.Count);
+                    Assert.Equal(9, grid.Rows.Count);
                     Assert.Contains(Path.Combine(app.MidiDir, "Sub"), Reflect.Get<csMidiDateiListe[]>(form, "aMidiDateiListe")[0]
                         .dtMidiDatei.Select("Name = 'Jazz.mid'")[0]["Verzeichnis"].ToString());
-                    Assert.Equal(7, new csMidiDateiListe(Path.Combine(app.Std, "FindInMidi.xml")).dtMidiDatei.Rows.Count);
+                    Assert.Equal(9, new csMidiDateiListe(Path.Combine(app.Std, "FindInMidi.xml")).dtMidiDatei.Rows.Count);
                     Assert.True(File.Exists(Path.Combine(app.Std, "FindInMidi_Texte.xml")));
                 }
             });

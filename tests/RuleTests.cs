@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.IO;
@@ -10,7 +11,7 @@ namespace FindInMidi.Tests
     public class MidiRuleTests
     {
         [Fact]
-        public void Midifile_ReadsFormatTracksFirstTextAndLyrics_AndRejectsOtherFiles()
+        public void Midifile_ReadsFormatTracksFirstTextAndLyrics_SkipsEventsByTheirLength_AndRejectsOtherOrMissingFiles()
         {
             string dir = Path.Combine(Path.GetTempPath(), "fim-" + System.Guid.NewGuid().ToString("N"));
             Midi.WriteSet(dir);
@@ -34,6 +35,22 @@ namespace FindInMidi.Tests
             Midifile kaputt = new Midifile(Path.Combine(dir, "kaputt.mid"), true);
             Assert.False(kaputt.getIsMidiFile());
             kaputt.CloseDatei();
+            Assert.False(new Midifile(Path.Combine(dir, "fehlt.mid")).getIsMidiFile());
+            Assert.False(new csMidiDateiListe(false).addFile(Path.Combine(dir, "fehlt.mid"), 1, true));
+
+            // Channel pressure and program change carry one data byte; texts are read byte by
+            // byte, also when the file is read as a stream without its tracks.
+            byte[] copyright = System.Text.Encoding.UTF8.GetBytes("(c) Müller");
+            List<byte> meta = new List<byte> { 0, 0xFF, 2, (byte)copyright.Length };
+            meta.AddRange(copyright);
+            string programm = Path.Combine(dir, "Programm.mid");
+            Midi.Write(programm, 0, Midi.Track(new byte[] { 0, 0xC0, 5 }, meta.ToArray(), new byte[] { 0, 0xD0, 0x40 }, Midi.Meta(3, "Strings"), Midi.Note(60)));
+            foreach (bool bWithTracks in new[] { true, false })
+            {
+                Midifile datei = new Midifile(programm, bWithTracks);
+                Assert.Equal("Strings", datei.getText());
+                datei.CloseDatei();
+            }
             Directory.Delete(dir, true);
         }
 
@@ -52,12 +69,13 @@ namespace FindInMidi.Tests
             ArrayList karaoke = liste.getTracks(2);
             Assert.Contains("@KMIDI KARAOKE FILE", karaoke.ToArray());
             Assert.Contains("Sing along", karaoke.ToArray());
+            Assert.DoesNotContain(System.DBNull.Value, karaoke.ToArray());
             Assert.Contains("Lala.", karaoke.ToArray());
             Directory.Delete(dir, true);
         }
 
         [Fact]
-        public void GetFreeNumber_FollowsTheHighestNumberWhenThereAreGaps()
+        public void GetFreeNumber_FollowsTheHighestNumberWhenThereAreGaps_UpdateZeileChangesAnExistingNumber()
         {
             csMidiDateiListe liste = new csMidiDateiListe(false);
             foreach (string nr in new[] { "1", "2", "3" })
@@ -65,6 +83,9 @@ namespace FindInMidi.Tests
             Assert.Equal(4, liste.getFreeNumber());
             liste.updateZeile("7", "7.mid", "0", "1", "", "/m", "1 KB", "False");
             Assert.Equal(8, liste.getFreeNumber());
+            liste.updateZeile("2", "zwei.mid", "0", "1", "", "/m", "1 KB", "False");
+            Assert.Equal(4, liste.dtMidiDatei.Rows.Count);
+            Assert.Equal("zwei.mid", liste.getDateiname(1));
         }
 
         [Fact]
