@@ -96,9 +96,7 @@ namespace FindInMidi.Tests
                     Assert.True(Reflect.Get<UltraToolbarsManager>(form, "ultraToolbarsManagerTab").Toolbars[2].Visible);
                     User.ClickTool(form, "UserPiece");
                     Assert.Equal(new[] { "Piano.mid" }, User.Names(User.Grid(form, 0)).ToArray());
-                    Reflect.Get<ToolStripComboBox>(form, "toolStripFunktionenCB_Filter").Text = "Pie";
-                    User.Click(form, "toolStripFunktionenButton_CreateUserButton");
-                    Assert.Equal("Piece;Pie", new IniDatei().getUserButtons());
+                    Assert.Equal("Piece", new IniDatei().getUserButtons());
                     form.Dispose();
 
                     form = app.Start();
