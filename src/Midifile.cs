@@ -37,18 +37,16 @@ namespace FindInMidi
                 // These reads must stay in this order, because each one advances the shared
                 // reader. After them the reader sits at byte 14, the first track chunk.
                 header.HeaderType = CopyChars(4);
-                header.DataLength = new byte[4];
                 header.DataLength = CopyBytes(4);
-                header.FileType = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
-                header.CountTracks = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
-                header.Division = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.FileType = (Int16)(CopyByte() * 256 + CopyByte());
+                header.CountTracks = (Int16)(CopyByte() * 256 + CopyByte());
+                header.Division = (Int16)(CopyByte() * 256 + CopyByte());
             }
             catch (Exception e)
             {
                 alLogger.Add("Fehler beim Öffnen der Mididatei: " + sName);
                 alLogger.Add(e.Message);
                 header.HeaderType = null;
-                header.DataLength = null;
                 header.DataLength = null;
                 header.FileType = 0;
                 header.CountTracks = 0;
@@ -71,18 +69,16 @@ namespace FindInMidi
 
                 sName = Dateiname;
                 header.HeaderType = CopyChars(4);
-                header.DataLength = new byte[4];
                 header.DataLength = CopyBytes(4);
-                header.FileType = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
-                header.CountTracks = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
-                header.Division = (Int16)((Int16)CopyByte() * 256 + (Int16)CopyByte());
+                header.FileType = (Int16)(CopyByte() * 256 + CopyByte());
+                header.CountTracks = (Int16)(CopyByte() * 256 + CopyByte());
+                header.Division = (Int16)(CopyByte() * 256 + CopyByte());
             }
             catch (Exception e)
             {
                 alLogger.Add("Fehler beim Öffnen der Mididatei: " + sName);
                 alLogger.Add(e.Message);
                 header.HeaderType = null;
-                header.DataLength = null;
                 header.DataLength = null;
                 header.FileType = 0;
                 header.CountTracks = 0;
@@ -158,20 +154,12 @@ namespace FindInMidi
 
         public ArrayList getTextTracks()
         {
-            ArrayList al = null;
-
-            al = readTracks();
-
-            return al;
+            return readTracks();
         }
 
         public ArrayList getFileHeader()
         {
-            ArrayList al = null;
-
-            al = readHeader();
-
-            return al;
+            return readHeader();
         }
 
         public Boolean getIsMidiFile()
@@ -238,9 +226,8 @@ namespace FindInMidi
                         if (new String(th.HeaderType) == "MTrk") { break; }
                     }
                 }
-                Byte[] bArr = new Byte[4];
                 // The chunk length is big-endian: 00 00 01 2C gives 300.
-                bArr = CopyBytes(4);
+                Byte[] bArr = CopyBytes(4);
                 th.DataLength = (Int32)bArr[0] << 24;
                 th.DataLength += (Int32)bArr[1] << 16;
                 th.DataLength += (Int32)bArr[2] << 8;
@@ -357,23 +344,22 @@ namespace FindInMidi
             }
             else
             {
-                albAlle = ReadTracksFromInternalArray(); ;
+                albAlle = ReadTracksFromInternalArray();
             }
             return albAlle;
         }
 
         private ArrayList InternalReadTracks()
         {
-            ArrayList alAlle = new ArrayList();
             ArrayList alrTracks = new ArrayList();
             ArrayList alTxt_alle = new ArrayList();
             ArrayList alCopyr_alle = new ArrayList();
-            ArrayList alInstr_alle = new ArrayList();
+            ArrayList alTrack_alle = new ArrayList();
             ArrayList alLy_alle = new ArrayList();
+            ArrayList alInstr_alle = new ArrayList();
             ArrayList alMk_alle = new ArrayList();
-            ArrayList alTr_alle = new ArrayList();
-            ArrayList alKara_alle = new ArrayList();
-            ArrayList alZZ_alle = new ArrayList();
+            ArrayList alCue_alle = new ArrayList();
+            ArrayList alKeinText_alle = new ArrayList();
             Int64[] positions = new Int64[srcReader.BaseStream.Length];
             int nPositionCounter = 0;
 
@@ -428,19 +414,19 @@ namespace FindInMidi
                                 alCopyr_alle.Add(sContent);
                                 break;
                             case 3:                 // Track Name
-                                alInstr_alle.Add(sContent);
+                                alTrack_alle.Add(sContent);
                                 break;
                             case 4:                 // Instrument Names
-                                alMk_alle.Add(sContent);
+                                alInstr_alle.Add(sContent);
                                 break;
                             case 5:                 // Lyric text
                                 alLy_alle.Add(sContent);
                                 break;
                             case 6:                 // Marker Text - verses
-                                alTr_alle.Add(sContent);
+                                alMk_alle.Add(sContent);
                                 break;
                             case 7:                 // Cue Point - i.e. Fade Small Sample Down, bring in new sample, but can include text.
-                                alKara_alle.Add(sContent);
+                                alCue_alle.Add(sContent);
                                 break;
                             default:
                                 break;
@@ -448,15 +434,15 @@ namespace FindInMidi
                     }
                 }
             }
-            if (alTxt_alle.Count == 0 && alCopyr_alle.Count == 0 && alInstr_alle.Count == 0 && alLy_alle.Count == 0 && alMk_alle.Count == 0 && alTr_alle.Count == 0 && alKara_alle.Count == 0)
+            if (alTxt_alle.Count == 0 && alCopyr_alle.Count == 0 && alTrack_alle.Count == 0 && alLy_alle.Count == 0 && alInstr_alle.Count == 0 && alMk_alle.Count == 0 && alCue_alle.Count == 0)
             {
-                alZZ_alle.Add("Kein Text in der Datei gefunden");
+                alKeinText_alle.Add("Kein Text in der Datei gefunden");
             }
 
             alrTracks.Add(alTxt_alle);
             alrTracks.Add(alCopyr_alle);
+            alrTracks.Add(alTrack_alle);
             alrTracks.Add(alInstr_alle);
-            alrTracks.Add(alMk_alle);
             alrTracks.Add(alLy_alle);
 
             if (alLy_alle.Count > 0)
@@ -464,9 +450,9 @@ namespace FindInMidi
                 m_HasLyrics = true;
             }
 
-            alrTracks.Add(alTr_alle);
-            alrTracks.Add(alKara_alle);
-            alrTracks.Add(alZZ_alle);
+            alrTracks.Add(alMk_alle);
+            alrTracks.Add(alCue_alle);
+            alrTracks.Add(alKeinText_alle);
 
             if (alrTracks.Contains("Karaoke") || alrTracks.Contains("KARAOKE"))
             {
@@ -534,10 +520,10 @@ namespace FindInMidi
         /// </summary>
         private byte[] SplitByte(byte b)
         {
-            byte[] arrcheese = new byte[2];
-            arrcheese[0] = (byte)(b >> 4);
-            arrcheese[1] = (byte)((byte)(b << 4) >> 4);
-            return arrcheese;
+            byte[] arrNibbles = new byte[2];
+            arrNibbles[0] = (byte)(b >> 4);
+            arrNibbles[1] = (byte)((byte)(b << 4) >> 4);
+            return arrNibbles;
         }
 
         /// <summary>
@@ -713,16 +699,15 @@ namespace FindInMidi
         /// </summary>
         private ArrayList ReadTracksFromInternalArray()
         {
-            ArrayList alAlle = new ArrayList();
             ArrayList alrTracks = new ArrayList();
             ArrayList alTxt_alle = new ArrayList();
             ArrayList alCopyr_alle = new ArrayList();
-            ArrayList alInstr_alle = new ArrayList();
+            ArrayList alTrack_alle = new ArrayList();
             ArrayList alLy_alle = new ArrayList();
+            ArrayList alInstr_alle = new ArrayList();
             ArrayList alMk_alle = new ArrayList();
-            ArrayList alTr_alle = new ArrayList();
-            ArrayList alKara_alle = new ArrayList();
-            ArrayList alZZ_alle = new ArrayList();
+            ArrayList alCue_alle = new ArrayList();
+            ArrayList alKeinText_alle = new ArrayList();
 
             if (getIsMidiFile() == true)
             {
@@ -737,8 +722,6 @@ namespace FindInMidi
 				 *  yy = Length of Stringsdata
 				 */
                 long positionCounter = 0;
-
-                positionCounter = 0;
                 m_HasLyrics = false;
 
                 nPositionByteArray = 0;
@@ -747,8 +730,7 @@ namespace FindInMidi
                 // requires that byte to be 'M'.
                 while (positionCounter < ffPositions.LongLength && ffPositions[positionCounter] != 0 && nPositionByteArray + 6 < byteArray.LongLength)
                 {
-                    long tmp = ffPositions[positionCounter++];
-                    nPositionByteArray = tmp;
+                    nPositionByteArray = ffPositions[positionCounter++];
                     Byte bType = byteArray[nPositionByteArray++];
                     if (bType == 0xFF)
                     {
@@ -789,19 +771,19 @@ namespace FindInMidi
                                         alCopyr_alle.Add(sContent);
                                         break;
                                     case 3:                 // Track Name
-                                        alInstr_alle.Add(sContent);
+                                        alTrack_alle.Add(sContent);
                                         break;
                                     case 4:                 // Instrument Names
-                                        alMk_alle.Add(sContent);
+                                        alInstr_alle.Add(sContent);
                                         break;
                                     case 5:                 // Lyric text
                                         alLy_alle.Add(sContent);
                                         break;
                                     case 6:                 // Marker Text - verses
-                                        alTr_alle.Add(sContent);
+                                        alMk_alle.Add(sContent);
                                         break;
                                     case 7:                 // Cue Point - i.e. Fade Small Sample Down, bring in new sample, but can include text.
-                                        alKara_alle.Add(sContent);
+                                        alCue_alle.Add(sContent);
                                         break;
                                     default:
                                         break;
@@ -811,9 +793,9 @@ namespace FindInMidi
                     }
                 }
             }
-            if (alTxt_alle.Count == 0 && alCopyr_alle.Count == 0 && alInstr_alle.Count == 0 && alLy_alle.Count == 0 && alMk_alle.Count == 0 && alTr_alle.Count == 0 && alKara_alle.Count == 0)
+            if (alTxt_alle.Count == 0 && alCopyr_alle.Count == 0 && alTrack_alle.Count == 0 && alLy_alle.Count == 0 && alInstr_alle.Count == 0 && alMk_alle.Count == 0 && alCue_alle.Count == 0)
             {
-                alZZ_alle.Add("Kein Text in der Datei gefunden");
+                alKeinText_alle.Add("Kein Text in der Datei gefunden");
             }
 
             // The outer list always has eight entries in this order: types 1, 2, 3, 4, 5, 6 and 7,
@@ -821,8 +803,8 @@ namespace FindInMidi
             // empty.
             alrTracks.Add(alTxt_alle);
             alrTracks.Add(alCopyr_alle);
+            alrTracks.Add(alTrack_alle);
             alrTracks.Add(alInstr_alle);
-            alrTracks.Add(alMk_alle);
             alrTracks.Add(alLy_alle);
 
             if (alLy_alle.Count > 0)
@@ -830,9 +812,9 @@ namespace FindInMidi
                 m_HasLyrics = true;
             }
 
-            alrTracks.Add(alTr_alle);
-            alrTracks.Add(alKara_alle);
-            alrTracks.Add(alZZ_alle);
+            alrTracks.Add(alMk_alle);
+            alrTracks.Add(alCue_alle);
+            alrTracks.Add(alKeinText_alle);
 
             if (alrTracks.Contains("Karaoke") || alrTracks.Contains("KARAOKE"))
             {
@@ -873,8 +855,7 @@ namespace FindInMidi
                         }
                     }
                 }
-                Byte[] bArr = new Byte[4];
-                bArr = CopyBytes(4, nPositionByteArray);
+                Byte[] bArr = CopyBytes(4, nPositionByteArray);
                 // The chunk length is big-endian: 00 00 01 2C gives 300.
                 th.DataLength = (Int32)bArr[0] << 24;
                 th.DataLength += (Int32)bArr[1] << 16;
@@ -1016,7 +997,6 @@ namespace FindInMidi
         public char[] CopyChars(Int32 count, long Position)
         {
             char[] cReturn;
-            ArrayList lsTest = new ArrayList();
 
             nPositionByteArray = Position;
             if (count < 0 || Position < 0 || Position + count > byteArray.LongLength)
@@ -1110,7 +1090,7 @@ namespace FindInMidi
             ReadVariableLengthValue(out midiMessage.Time, nPositionByteArray);
             if (nPositionByteArray < byteArray.LongLength)
             {
-                midiMessage.MessageType = (byte)byteArray[nPositionByteArray++];
+                midiMessage.MessageType = byteArray[nPositionByteArray++];
             }
         }
 
