@@ -171,7 +171,7 @@ namespace FindInMidi
 
 		private ArrayList CompressMidiKaraokeArrayList(ArrayList alTexte)
 		{
-			ArrayList alTestAfterCompress = new ArrayList();
+			ArrayList alTextAfterCompress = new ArrayList();
             string sTemp = null;
             string sTempCompressed = null;
 
@@ -184,7 +184,7 @@ namespace FindInMidi
                         sTemp = (string)alTexte[i];
 						if ( sTemp.IndexOf('@') >= 0)
 						{
-                            alTestAfterCompress.Add(sTemp);
+                            alTextAfterCompress.Add(sTemp);
                             sTemp = null;
 						}
 						else
@@ -193,7 +193,7 @@ namespace FindInMidi
 							{
 								// On the first line break this adds the null of an empty buffer,
 								// and addTracks skips null entries.
-								alTestAfterCompress.Add(sTempCompressed);
+								alTextAfterCompress.Add(sTempCompressed);
                                 sTempCompressed = null;
 								sTempCompressed = sTemp.Substring(1);
 							}
@@ -207,15 +207,15 @@ namespace FindInMidi
 				}
 				else
 				{
-					alTestAfterCompress = alTexte;
+					alTextAfterCompress = alTexte;
 				}
 			}
 			// Flushes the last line that was built. In the pass-through case this adds to the
-			// caller's own list, because alTestAfterCompress is the same object.
+			// caller's own list, because alTextAfterCompress is the same object.
 			if ( sTempCompressed != null )
-				alTestAfterCompress.Add(sTempCompressed);
+				alTextAfterCompress.Add(sTempCompressed);
 			
-			return alTestAfterCompress;
+			return alTextAfterCompress;
  
 		}
 		/// <summary>
@@ -225,18 +225,18 @@ namespace FindInMidi
 		/// </summary>
 		private ArrayList CompressArrayList(ArrayList alTexte)
 		{
-			ArrayList alTestAfterCompress = new ArrayList();
+			ArrayList alTextAfterCompress = new ArrayList();
             string sTemp = null;
             
             for (int i = 0; i < alTexte.Count; i++)
 			{
 				if ( alTexte[i].ToString()[0] == '\n' || alTexte[i].ToString()[0] == '\r' )
 				{
-					alTestAfterCompress.Add(sTemp);
+					alTextAfterCompress.Add(sTemp);
                     sTemp = null;
 					if ( alTexte[i].ToString()[0] == '\n' )
 					{
-						alTestAfterCompress.Add(" ");
+						alTextAfterCompress.Add(" ");
 					}
 				}
 				else
@@ -246,15 +246,15 @@ namespace FindInMidi
 					if (sTemp.Contains(".")  || 
 						sTemp.Contains(","))
 					{
-						alTestAfterCompress.Add(sTemp);
+						alTextAfterCompress.Add(sTemp);
 						sTemp = null;
 					}
 				}
 			}
 			if (sTemp != null)
-			alTestAfterCompress.Add(sTemp);
+			alTextAfterCompress.Add(sTemp);
 
-			return alTestAfterCompress;
+			return alTextAfterCompress;
  
 		}
 

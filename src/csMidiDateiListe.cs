@@ -44,7 +44,7 @@ namespace FindInMidi
 		public System.Data.DataTable dtMidiText;
 		private Midifile mDatei;
 		private int m_nCurrentFileNumber;
-		private XMLFile x;
+		private XMLFile xDatei;
 		private XMLFile xTexte;
 		private Logger Protokoll;
 		/// <summary>
@@ -75,8 +75,8 @@ namespace FindInMidi
 			//xml Laden
 			try
 			{
-				x = new XMLFile(dtMidiDatei);
-				x.readFile();
+				xDatei = new XMLFile(dtMidiDatei);
+				xDatei.readFile();
 			}
 			catch (Exception e)
 			{
@@ -87,9 +87,9 @@ namespace FindInMidi
 			dtMidiText = erzeugeTableMidiText("MidiText");
 			try
 			{
-				// x is null here when the first XMLFile failed, so this throws and is logged;
+				// xDatei is null here when the first XMLFile failed, so this throws and is logged;
 				// dtMidiText then stays empty.
-				xTexte = new XMLFile(dtMidiText,getTexteDateiName(x.getDateiname()));
+				xTexte = new XMLFile(dtMidiText,getTexteDateiName(xDatei.getDateiname()));
 				xTexte.readFile();
 			}
 			catch (Exception ex)
@@ -117,8 +117,8 @@ namespace FindInMidi
 			{
 				try
 				{
-					x = new XMLFile(dtMidiDatei);
-					x.readFile();
+					xDatei = new XMLFile(dtMidiDatei);
+					xDatei.readFile();
 				}
 				catch (Exception e)
 				{
@@ -134,7 +134,7 @@ namespace FindInMidi
 				{
 					// With bRead false neither file object exists; Speichern and ClearData then
 					// fail, while SpeichernUnter creates both.
-					xTexte = new XMLFile(dtMidiText,getTexteDateiName(x.getDateiname()));
+					xTexte = new XMLFile(dtMidiText,getTexteDateiName(xDatei.getDateiname()));
 					xTexte.readFile();
 				}
 				catch (Exception e)
@@ -160,9 +160,9 @@ namespace FindInMidi
 			//xml Laden
 			try
 			{
-				x = new XMLFile(dtMidiDatei,sXMLFileName);
-				x.readFile();
-				xTexte = new XMLFile(dtMidiText,getTexteDateiName(x.getDateiname()));
+				xDatei = new XMLFile(dtMidiDatei,sXMLFileName);
+				xDatei.readFile();
+				xTexte = new XMLFile(dtMidiText,getTexteDateiName(xDatei.getDateiname()));
 				xTexte.readFile();
 			}
 			catch (Exception e)
@@ -190,8 +190,8 @@ namespace FindInMidi
 			// finalized, and only if there are any.
 			if (alLogger.Count >0)
 			{
-				IniDatei i = new IniDatei();
-				Protokoll = new Logger(i.getStandardPfad() + "\\FindInMidi.Log");
+				IniDatei iniFile = new IniDatei();
+				Protokoll = new Logger(iniFile.getStandardPfad() + "\\FindInMidi.Log");
 				Protokoll.AddWithWrite(alLogger);
 			}
  
@@ -354,14 +354,14 @@ namespace FindInMidi
 				// The order of alGesamt decides the Art code of each text group: index 0 is stored
 				// as 8, index 7 as 1. Changing either side changes which rows
 				// CreateExpressionTextArt selects.
-				this.addTracksWithTitle(CompressMidiKaraokeArrayList( (ArrayList)alGesamt[0]), "Text:", 8);
-				this.addTracksWithTitle((ArrayList)alGesamt[1], "Copyright:", 2);
-				this.addTracksWithTitle((ArrayList)alGesamt[2], "Track Name:", 3);
-				this.addTracksWithTitle((ArrayList)alGesamt[3], "Instrument:", 4);
-				this.addTracksWithTitle(CompressArrayList((ArrayList)alGesamt[4]), "Lyrics:", 5);
-				this.addTracksWithTitle((ArrayList)alGesamt[5], "Marker:", 6);
-				this.addTracksWithTitle((ArrayList)alGesamt[6], "Cue Point:", 7);
-				this.addTracksWithTitle((ArrayList)alGesamt[7], "Error:", 1);
+				this.addTracksWithTitle(CompressMidiKaraokeArrayList( (ArrayList)alGesamt[0]), "Text:", (int)Textart.Titel);
+				this.addTracksWithTitle((ArrayList)alGesamt[1], "Copyright:", (int)Textart.Copyright);
+				this.addTracksWithTitle((ArrayList)alGesamt[2], "Track Name:", (int)Textart.Mitwirkende);
+				this.addTracksWithTitle((ArrayList)alGesamt[3], "Instrument:", (int)Textart.Spurnamen);
+				this.addTracksWithTitle(CompressArrayList((ArrayList)alGesamt[4]), "Lyrics:", (int)Textart.Lyrics);
+				this.addTracksWithTitle((ArrayList)alGesamt[5], "Marker:", (int)Textart.Markierungen);
+				this.addTracksWithTitle((ArrayList)alGesamt[6], "Cue Point:", (int)Textart.Ereignisse);
+				this.addTracksWithTitle((ArrayList)alGesamt[7], "Error:", (int)Textart.Allgemein);
 
 			}
 		}
@@ -370,9 +370,9 @@ namespace FindInMidi
 		{
 			ArrayList alFileheader;
 			alFileheader = mDatei.getFileHeader();			
-			addSingleTrack(this.m_nCurrentFileNumber.ToString(), "Fehler:",1);
-			addTracks(this.m_nCurrentFileNumber.ToString(), alFileheader,1);
-			addSingleTrack(this.m_nCurrentFileNumber.ToString()," ",1);
+			addSingleTrack(this.m_nCurrentFileNumber.ToString(), "Fehler:",(int)Textart.Allgemein);
+			addTracks(this.m_nCurrentFileNumber.ToString(), alFileheader,(int)Textart.Allgemein);
+			addSingleTrack(this.m_nCurrentFileNumber.ToString()," ",(int)Textart.Allgemein);
 		}
 		/// <summary>
 		/// Each non-empty group is stored as a title row, the texts, and a blank row, all under the
@@ -391,26 +391,26 @@ namespace FindInMidi
 		{
 			this.dtMidiDatei.Clear();
 			this.dtMidiText.Clear();
-			this.x.ClearFile();
+			this.xDatei.ClearFile();
 			this.xTexte.ClearFile();
 		}
 
         
 		public void Speichern()
 		{
-			x.writeFile();
+			xDatei.writeFile();
 			xTexte.writeFile();
 		}
 		public void SpeichernUnter(string sNeuerDateiname)
 		{
 			// The file objects are only created here when none exist; the text file name is
 			// derived from the new main file name.
-			if (x == null)
+			if (xDatei == null)
 			{
-				x = new XMLFile((DataTable)this.dtMidiDatei, sNeuerDateiname);
-				xTexte = new XMLFile((DataTable)this.dtMidiText, getTexteDateiName(sNeuerDateiname));
+				xDatei = new XMLFile(this.dtMidiDatei, sNeuerDateiname);
+				xTexte = new XMLFile(this.dtMidiText, getTexteDateiName(sNeuerDateiname));
 			}
-			x.SpeichernUnter(sNeuerDateiname);
+			xDatei.SpeichernUnter(sNeuerDateiname);
 			xTexte.SpeichernUnter(getTexteDateiName(sNeuerDateiname));
 		}
 		#endregion
@@ -583,7 +583,6 @@ namespace FindInMidi
 		public System.Data.DataTable getGefilterte(string sSearch, ArrayList alSearchFields)
 		{
 			System.Data.DataTable dts= this.dtMidiDatei.Clone();
-			CreateExpression(sSearch, alSearchFields);
             
            DataRow[] dri = this.dtMidiDatei.Select(CreateExpression(sSearch, alSearchFields));
            foreach (DataRow dr in dri)
@@ -596,7 +595,6 @@ namespace FindInMidi
 		public System.Data.DataTable getGefilterte(string sSearch, ArrayList alSearchFields, DataTable dtCurrent)
 		{
 			System.Data.DataTable dts= this.dtMidiDatei.Clone();
-			CreateExpression(sSearch, alSearchFields);
 			DataRow[] dri;
 			if (dtCurrent != null)
 				dri = dtCurrent.Select(CreateExpression(sSearch, alSearchFields));
@@ -839,19 +837,12 @@ namespace FindInMidi
 		}
 		public string getDateiname()
 		{
-			string sRet = null;
-		    
-		    sRet = x.getDateiname();
-		    
-		    
-			return sRet;
+			return xDatei.getDateiname();
 		}
 		public string getVerzeichnis(int Index)
 		{
 			string sRet = null;
 
-			DataColumn dc = this.dtMidiDatei.Columns["Verzeichnis"];
-			
 			DataRow dr = null;
 			if (Index < this.dtMidiDatei.Rows.Count)
 			{
@@ -904,7 +895,6 @@ namespace FindInMidi
             		// the path kept in dtMidiDatei and its texts are added to dtMidiText before
             		// the next Select.
             		this.mDatei = null;
-		            dr = null;
 		            dr = this.dtMidiDatei.Select("Nr = " + nDateinummer.ToString());
 		            if (dr.Length > 0)
 		            {
@@ -954,9 +944,8 @@ namespace FindInMidi
 			if (dr.Length > 0)
 				ret = true;
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string sMeldung = e.Message;
 			}
 			return ret;
 		}
@@ -974,18 +963,18 @@ namespace FindInMidi
 			ArrayList alTable = new ArrayList();
 							
 			if (ini.getShowTextWithMitwirkende() == "true")
-				alTexte.Add(3);
+				alTexte.Add((int)Textart.Mitwirkende);
 			if (ini.getShowTextWithCopyright() == "true")
-				alTexte.Add(2);
+				alTexte.Add((int)Textart.Copyright);
 			if (ini.getShowTextWithLyrics() == "true")
-					alTexte.Add(5);
+					alTexte.Add((int)Textart.Lyrics);
 			if (ini.getShowTextWithMarkierungen() == "true")
-				alTexte.Add(6);
+				alTexte.Add((int)Textart.Markierungen);
 			if (ini.getShowTextWithSpurnamen() == "true")
-				alTexte.Add(4);
+				alTexte.Add((int)Textart.Spurnamen);
 			// Art codes 1 and 8 are always included, whatever the settings say.
-			alTexte.Add(1);
-			alTexte.Add(8);
+			alTexte.Add((int)Textart.Allgemein);
+			alTexte.Add((int)Textart.Titel);
 			for (int i = 0; i < alTexte.Count; i++)
 			{
 				alTable.Add("Art");
@@ -1122,7 +1111,7 @@ namespace FindInMidi
 		{
 			bool bRet = true;
 			string sZeile = null;
-			Logger l = new Logger(sFilename);
+			Logger LogCSV = new Logger(sFilename);
 
 			sZeile += "Nr";
 			sZeile += ";";
@@ -1139,7 +1128,7 @@ namespace FindInMidi
 			sZeile += "Size";
 			sZeile += ";";
 			sZeile += "HasLyric-Event";
-			l.Add(sZeile);
+			LogCSV.Add(sZeile);
 			try
 			{
 				foreach(DataRow dr in this.dtMidiDatei.Rows)
@@ -1160,7 +1149,7 @@ namespace FindInMidi
 					sZeile += dr["Size"].ToString();
 					sZeile += ";";
 					sZeile += dr["Lyrics"].ToString();
-					l.Add(sZeile);
+					LogCSV.Add(sZeile);
 				}
 			}
 			catch (Exception e)
@@ -1170,7 +1159,7 @@ namespace FindInMidi
 				bRet = false;
 			}
 			if (bRet == true)
-				l.Schreiben();
+				LogCSV.Schreiben();
 			return bRet;
 			
 		}
