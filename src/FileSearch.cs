@@ -139,8 +139,7 @@ namespace FindInMidi
         {
             StringCollection tmp;
             tmp = SaveFilenames ? new StringCollection() : null;
-            StringCollection dirCollection = new StringCollection();
-            dirCollection = SearchDirectories;
+            StringCollection dirCollection = SearchDirectories;
             bool searchSubs = SearchSubdirectories;
             string pattern = SearchPattern;
             SearchOptions options = Options.Clone() as SearchOptions;

@@ -503,12 +503,12 @@ namespace FindInMidi
             rkFindInMidi.SetValue("UserButtons", sUserButtons);
         }
 
-        public void setSaveUsedFilters(int bSaveUsedFilters)
+        public void setSaveUsedFilters(int nSaveUsedFilters)
         {
             RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey("Software");
             RegistryKey rkFindInMidi =
                 rkSoftware.OpenSubKey("FindinMidi", true);
-            rkFindInMidi.SetValue("SaveUsedFilters", bSaveUsedFilters, RegistryValueKind.DWord);
+            rkFindInMidi.SetValue("SaveUsedFilters", nSaveUsedFilters, RegistryValueKind.DWord);
         }
 
         /// <summary>
@@ -588,12 +588,12 @@ namespace FindInMidi
         /// <summary>
         /// The value is stored as a DWORD so that getLanguage's int cast works.
         /// </summary>
-        public void setLanguage(int bLanguage)
+        public void setLanguage(int nLanguage)
         {
             RegistryKey rkSoftware = Registry.CurrentUser.OpenSubKey("Software");
             RegistryKey rkFindInMidi =
                 rkSoftware.OpenSubKey("FindinMidi", true);
-            rkFindInMidi.SetValue("Sprache", bLanguage, RegistryValueKind.DWord);
+            rkFindInMidi.SetValue("Sprache", nLanguage, RegistryValueKind.DWord);
         }
 
         #endregion

@@ -193,7 +193,6 @@ namespace FindInMidi
 
 			iCharSearch = 0;
 			iCharLastPosition = 0;
-			iCharLastPosition = 0;
 				// Namensstring wird entsprechend dem Suchkriterium
 				// aufgeteilt und in die Liste uebernommen
 			if (sString != null)
@@ -239,24 +238,24 @@ namespace FindInMidi
         /// A null row never matches. If lookIn names no column of band 0, every column is searched;
         /// otherwise only that column is. Cells whose value is null are skipped.
         /// </summary>
-        public bool MatchText(UltraGridRow oRow, clsSearchInfo m_searchInfo, ref UltraGrid gridSearch, ref csMidiDateiListe aMidiDateiListe)
+        public bool MatchText(UltraGridRow oRow, clsSearchInfo searchInfo, ref UltraGrid gridSearch, ref csMidiDateiListe aMidiDateiListe)
         {
             if (oRow == null) { return false; }
 
             string cell;
-            bool m_lookInAll = false;
-            cell = m_searchInfo.lookIn;
+            bool lookInAll = false;
+            cell = searchInfo.lookIn;
 
             if (!gridSearch.DisplayLayout.Bands[0].Columns.Exists(cell))
             {
-                m_lookInAll = true;
+                lookInAll = true;
             }
 
-            if (m_lookInAll)
+            if (lookInAll)
             {
                 foreach (UltraGridColumn column in gridSearch.DisplayLayout.Bands[0].Columns)
                 {
-                    if (oRow.Cells[column.Key].Value != null && Match(m_searchInfo.searchString, oRow.Cells[column.Key].Value.ToString(), m_searchInfo))
+                    if (oRow.Cells[column.Key].Value != null && Match(searchInfo.searchString, oRow.Cells[column.Key].Value.ToString(), searchInfo))
                     {
                         return true;
                     }
@@ -265,8 +264,8 @@ namespace FindInMidi
                 // not -1 and SearchInTextFile is set. Format and Nr go through Convert.ToInt16, so
                 // values outside -32768..32767 throw OverflowException.
                 if ((Convert.ToInt16(oRow.Cells["Format"].Value) != -1)
-                    && (m_searchInfo.SearchInTextFile
-                    && aMidiDateiListe.getFileContainsSearch(Convert.ToInt16(oRow.Cells["Nr"].Value), m_searchInfo.searchString)))
+                    && (searchInfo.SearchInTextFile
+                    && aMidiDateiListe.getFileContainsSearch(Convert.ToInt16(oRow.Cells["Nr"].Value), searchInfo.searchString)))
                 {   
                     return true;
                 }
@@ -275,7 +274,7 @@ namespace FindInMidi
             {
                 UltraGridColumn column = gridSearch.DisplayLayout.Bands[0].Columns[cell];
 
-                if (oRow.Cells[column.Key].Value != null && Match(m_searchInfo.searchString, oRow.Cells[column.Key].Value.ToString(), m_searchInfo))
+                if (oRow.Cells[column.Key].Value != null && Match(searchInfo.searchString, oRow.Cells[column.Key].Value.ToString(), searchInfo))
                 {
                     return true;
                 }
@@ -289,15 +288,15 @@ namespace FindInMidi
         /// matches every cell in PartialField and StartOfField mode. Any other searchContent value
         /// never matches.
         /// </summary>
-        public bool Match(string userString, string cellValue, clsSearchInfo m_searchInfo)
+        public bool Match(string userString, string cellValue, clsSearchInfo searchInfo)
         {
-            if (!m_searchInfo.matchCase)
+            if (!searchInfo.matchCase)
             {
                 userString = userString.ToUpper();
                 cellValue = cellValue.ToUpper();
             }
 
-            if (m_searchInfo.searchContent == SearchContentEnum.PartialField)
+            if (searchInfo.searchContent == SearchContentEnum.PartialField)
             {
                 // PartialField means substring: "BACH" matches "JS BACH.MID". A search string
                 // longer than the cell can never match.
@@ -323,14 +322,14 @@ namespace FindInMidi
                     return false;
                 }
             }
-            else if (m_searchInfo.searchContent == SearchContentEnum.WholeField)
+            else if (searchInfo.searchContent == SearchContentEnum.WholeField)
             {
                 if (userString == cellValue)
                 { return true; }
                 else
                 { return false; }
             }
-            else if (m_searchInfo.searchContent == SearchContentEnum.StartOfField)
+            else if (searchInfo.searchContent == SearchContentEnum.StartOfField)
             {
                 // In StartOfField mode the cell must start with the search string. Cell "BACH"
                 // therefore matches "BA" but not "BACHWERKE", and an empty cell matches only an
