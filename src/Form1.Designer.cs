@@ -289,8 +289,8 @@ namespace FindInMidi
             stateButtonTool5,
             buttonTool2,
             buttonTool5});
-            this.ultraToolbarsManagerTab.ToolValueChanged += new Infragistics.Win.UltraWinToolbars.ToolEventHandler(this.ultraToolbarsManager1_ToolValueChanged);
-            this.ultraToolbarsManagerTab.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManager1_ToolClick);
+            this.ultraToolbarsManagerTab.ToolValueChanged += new Infragistics.Win.UltraWinToolbars.ToolEventHandler(this.ultraToolbarsManagerTab_ToolValueChanged);
+            this.ultraToolbarsManagerTab.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultraToolbarsManagerTab_ToolClick);
             // 
             // ultraTabSharedControlsPage1
             // 
@@ -401,7 +401,7 @@ namespace FindInMidi
             this.tSMSequenzer.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Q)));
             this.tSMSequenzer.Size = new System.Drawing.Size(201, 22);
             this.tSMSequenzer.Text = "Sequenzer";
-            this.tSMSequenzer.Click += new System.EventHandler(this.sTSSequenzer_Click);
+            this.tSMSequenzer.Click += new System.EventHandler(this.tSMSequenzer_Click);
             // 
             // toolStripSeparator2
             // 
@@ -903,7 +903,7 @@ namespace FindInMidi
             this.tSMainButton_Save.Name = "tSMainButton_Save";
             this.tSMainButton_Save.Size = new System.Drawing.Size(23, 22);
             this.tSMainButton_Save.Text = "Speichern";
-            this.tSMainButton_Save.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.tSMainButton_Save.Click += new System.EventHandler(this.tSMainButton_Save_Click);
             // 
             // tSMain_ButtonSuchPfad
             // 
@@ -923,7 +923,7 @@ namespace FindInMidi
             this.tSMainButton_FileSearchSinglePath.Name = "tSMainButton_FileSearchSinglePath";
             this.tSMainButton_FileSearchSinglePath.Size = new System.Drawing.Size(23, 22);
             this.tSMainButton_FileSearchSinglePath.Text = "Dateien im Verzeichnis suchen";
-            this.tSMainButton_FileSearchSinglePath.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.tSMainButton_FileSearchSinglePath.Click += new System.EventHandler(this.tSMainButton_FileSearchSinglePath_Click);
             // 
             // tSMainButton_FileSearchMuliplePaths
             // 
@@ -955,7 +955,7 @@ namespace FindInMidi
             this.tSMainButton_Drucken.Name = "tSMainButton_Drucken";
             this.tSMainButton_Drucken.Size = new System.Drawing.Size(23, 22);
             this.tSMainButton_Drucken.Text = "Drucken";
-            this.tSMainButton_Drucken.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.tSMainButton_Drucken.Click += new System.EventHandler(this.tSMainButton_Drucken_Click);
             // 
             // tSMainButtonOptions
             // 
@@ -1087,7 +1087,7 @@ namespace FindInMidi
             this.tSPlayButtonPlay.Name = "tSPlayButtonPlay";
             this.tSPlayButtonPlay.Size = new System.Drawing.Size(23, 22);
             this.tSPlayButtonPlay.Text = "Gibt die selektierte Datei wieder (Leertaste)";
-            this.tSPlayButtonPlay.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+            this.tSPlayButtonPlay.Click += new System.EventHandler(this.tSPlayButtonPlay_Click);
             // 
             // tSPlayButtonEdit
             // 

@@ -117,14 +117,14 @@ namespace FindInMidi
             {
                 this.DateiToolStrip.Text = Sprache.getDateiToolStrip_Text();
                 this.tSMPlay.Text = Sprache.gettSMPlay_Text();
-                this.öffnenToolStripMenuItem.Text = this.öffnenToolStripMenuItem.Text = Sprache.getOeffnenToolStripMenuItem_Text();
+                this.öffnenToolStripMenuItem.Text = Sprache.getOeffnenToolStripMenuItem_Text();
                 this.bearbeitenToolStripMenuItem.Text = Sprache.getbearbeitenToolStripMenuItem_Text();
                 this.beendenToolStripMenuItem.Text = Sprache.getbeendenToolStripMenuItem_Text();
                 this.exportToolStripMenuItem.Text = Sprache.getexportToolStripMenuItem_Text();
                 this.optionenToolStripMenuItem.Text = Sprache.getoptionenToolStripMenuItem_Text();
                 this.speichernToolStripMenuItem.Text = Sprache.getspeichernToolStripMenuItem_Text();
                 this.speichernunterToolStripMenuItem.Text = Sprache.getspeichernunterToolStripMenuItem_Text();
-                this.tSMSequenzer.Text = Sprache.getsTSSequenzer_Text();
+                this.tSMSequenzer.Text = Sprache.gettSMSequenzer_Text();
                 this.suchenToolStripMenuItem.Text = Sprache.getsuchenToolStripMenuItem_Text();
                 this.toolStripFunktionenButton_CreateUserButton.ToolTipText = Sprache.gettoolStripFunktionenButton_CreateUserButton_Text();
                 this.toolStripFunktionenButton_Doppelte.ToolTipText = Sprache.gettoolStripFunktionenButton_Doppelte_Text();
@@ -147,7 +147,6 @@ namespace FindInMidi
                 this.tSMainButtonHilfe.ToolTipText = Sprache.gettSMainButtonHilfe_Text();
                 this.tSMainButtonOptions.ToolTipText = Sprache.gettSMainButtonOptions_Text();
                 this.tSMEdit.Text = Sprache.gettSMEdit_Text();
-                this.tSMPlay.Text = Sprache.gettSMPlay_Text();
                 this.tSPlayButtonEdit.ToolTipText = Sprache.gettSPlayButtonEdit_Text();
                 this.tSPlayButtonExplorer.ToolTipText = Sprache.gettSPlayButtonExplorer_Text();
                 this.tSPlayButtonPlay.ToolTipText = Sprache.gettSPlayButtonPlay_Text();
@@ -185,8 +184,8 @@ namespace FindInMidi
             {
                 foreach (string userButton in userButtons)
                 {
-                    Infragistics.Win.UltraWinToolbars.StateButtonTool stoooh = utils.CreateStateButtonTool("User" + userButton, userButton);
-                    this.ultraToolbarsManagerTab.Tools.Add(stoooh);
+                    Infragistics.Win.UltraWinToolbars.StateButtonTool userButtonTool = utils.CreateStateButtonTool("User" + userButton, userButton);
+                    this.ultraToolbarsManagerTab.Tools.Add(userButtonTool);
                     this.ultraToolbarsManagerTab.Toolbars[2].Tools.AddTool("User" + userButton);
                 }
                 // The user toolbar is only shown when at least one button exists.
@@ -202,8 +201,8 @@ namespace FindInMidi
             // An empty or null filter text creates no button.
             if ((sText != null) && (sText != ""))
             {
-                Infragistics.Win.UltraWinToolbars.StateButtonTool stoooh = utils.CreateStateButtonTool("User" + sText, sText);
-                this.ultraToolbarsManagerTab.Tools.Add(stoooh);
+                Infragistics.Win.UltraWinToolbars.StateButtonTool userButtonTool = utils.CreateStateButtonTool("User" + sText, sText);
+                this.ultraToolbarsManagerTab.Tools.Add(userButtonTool);
                 this.ultraToolbarsManagerTab.Toolbars[2].Tools.AddTool("user" + sText);
                 ultraToolbarsManagerTab.Toolbars[2].DockedColumn = 2;
                 this.ultraToolbarsManagerTab.Toolbars[2].Visible = true;
@@ -357,7 +356,7 @@ namespace FindInMidi
 
             // Index 2 is the search button, per the AddRange order in InitializeComponent. Its
             // tooltip lists the fields that are searched.
-            Infragistics.Win.UltraWinToolbars.ButtonTool But1 = (Infragistics.Win.UltraWinToolbars.ButtonTool)ultraToolbarsManagerTab.Tools.All[2];
+            Infragistics.Win.UltraWinToolbars.ButtonTool btSuchenTool = (Infragistics.Win.UltraWinToolbars.ButtonTool)ultraToolbarsManagerTab.Tools.All[2];
             if (iniFile.getSearchInGridDateiname() == "true")
             {
                 sReturn.Add("Name");
@@ -379,7 +378,7 @@ namespace FindInMidi
             {
                 sToolTip += " Texte";
             }
-            But1.SharedProps.ToolTipText = sToolTip;
+            btSuchenTool.SharedProps.ToolTipText = sToolTip;
            
             return (sReturn);
         }
@@ -632,7 +631,7 @@ namespace FindInMidi
             }
         }
 
-        private void sTSSequenzer_Click(object sender, EventArgs e)
+        private void tSMSequenzer_Click(object sender, EventArgs e)
         {
             IniDatei iniFile = new IniDatei();
             if (aDataGrid[nIndexOfCurrentTab].ActiveRow != null)
@@ -643,7 +642,7 @@ namespace FindInMidi
 
         private void OnSearch(dlgSearch.NewSearchEventArgs e)
         {
-            this.m_searchInfo.searchString = e.getSearchString;
+            this.m_searchInfo.searchString = e.SearchString;
             gridSearch = this.getActiveDataGrid();
             this.SearchInGrid();
         }
@@ -789,8 +788,8 @@ namespace FindInMidi
         }
         private void updateUserSettingsGrid()
         {
-            UltraGrid aro = getActiveDataGrid();
-            updateUserSettingsGridInternal(ref aro);
+            UltraGrid dgView = getActiveDataGrid();
+            updateUserSettingsGridInternal(ref dgView);
         }
 
         private void ultraGrid1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -824,17 +823,14 @@ namespace FindInMidi
                 // texts are only read when none of the enabled column checks matched.
                 if (iniFile.getSearchInGridDateiname() == "true" && ((dgViewMidiDatei.Rows[i].Cells["Name"].Value).ToString().ToUpper().Contains(sSearch.ToUpper())))
                 {
-                    aiTreffer[akt_index] = 0;
                     aiTreffer[akt_index++] = i;
                 }
                 else if (iniFile.getSearchInGridTrack1() == "true" && dgViewMidiDatei.Rows[i].Cells["Track1"].Value.ToString().ToUpper().Contains(sSearch.ToUpper()))
                 {
-                    aiTreffer[akt_index] = 0;
                     aiTreffer[akt_index++] = i;
                 }
                 else if (iniFile.getSearchInGridVerzeichnis() == "true" && dgViewMidiDatei.Rows[i].Cells["Verzeichnis"].Value.ToString().ToUpper().Contains(sSearch.ToUpper()))
                 {
-                    aiTreffer[akt_index] = 0;
                     aiTreffer[akt_index++] = i;
                 }
                 else
@@ -852,7 +848,6 @@ namespace FindInMidi
                             {
                                 if (sTextZeile.ToUpper().Contains(sSearch.ToUpper()))
                                 {
-                                    aiTreffer[akt_index] = 0;
                                     aiTreffer[akt_index++] = i;
                                     break;
                                 }
@@ -907,7 +902,7 @@ namespace FindInMidi
             for (int i = 0; i < aDataGrid[nIndexOfCurrentTab].Selected.Rows.Count; i++)
             {
                 string sDateinamelang = null;
-                int nDateinaamelang = 0;
+                int nPfadAnfang = 0;
                 Infragistics.Win.UltraWinGrid.UltraGridRow firstRow = aDataGrid[nIndexOfCurrentTab].Selected.Rows[i];
                 numbers[i] = firstRow.Cells["Nr"].Value.ToString();
                 
@@ -916,13 +911,13 @@ namespace FindInMidi
                 // This records where the path starts. The text shown is "Nr, folder\name", and the
                 // Substring from here leaves just "folder\name" for deleting from disk. For "7,
                 // C:\M\a.mid" it leaves "C:\M\a.mid".
-                nDateinaamelang = sDateinamelang.Length;
+                nPfadAnfang = sDateinamelang.Length;
                 sDateinamelang += firstRow.Cells["Verzeichnis"].Value.ToString();
                 sDateinamelang += @"\";
                 sDateinamelang += firstRow.Cells["Name"].Value.ToString();
 
                 sDateiname.Add(sDateinamelang);
-                sDateinamemitpfad.Add(sDateinamelang.Substring(nDateinaamelang ));
+                sDateinamemitpfad.Add(sDateinamelang.Substring(nPfadAnfang ));
                 sDateinamelang = null;
 
             }
@@ -986,8 +981,7 @@ namespace FindInMidi
                 }
                 catch(System.Exception ex)
                 {
-                    string msg = ex.Message;
-                    Protokoll.AddWithWrite(msg);
+                    Protokoll.AddWithWrite(ex.Message);
                 }
             }
         }
@@ -1266,9 +1260,6 @@ namespace FindInMidi
         {
             int a = 0;
             int sIndex = 0;
-            
-            a = 0;
-            sIndex = 0;
 
             toolStripFunktionenCB_Filter.Items.Clear();
 
@@ -1302,7 +1293,7 @@ namespace FindInMidi
             toolStripFunktionenCB_Filter.Sorted = true;       
 
         }
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void tSMainButton_Save_Click(object sender, EventArgs e)
         {
             speichernToolStripMenuItem_Click(sender,e);
         }
@@ -1318,7 +1309,7 @@ namespace FindInMidi
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void tSMainButton_FileSearchSinglePath_Click(object sender, EventArgs e)
         {
             this.m_bSearchFilesInSubDir = false;
             this.OnButtonFileSearch(sender,e);
@@ -1407,7 +1398,7 @@ namespace FindInMidi
             this.Cursor = System.Windows.Forms.Cursors.Arrow;
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tSMainButton_Drucken_Click(object sender, EventArgs e)
         {
             PrintFrm PrintFrm = new PrintFrm(aDataGrid[nIndexOfCurrentTab]);
         }
@@ -1555,7 +1546,7 @@ namespace FindInMidi
 
         }
 
-        private void ultraToolbarsManager1_ToolClick(object sender, ToolClickEventArgs e)
+        private void ultraToolbarsManagerTab_ToolClick(object sender, ToolClickEventArgs e)
         {
             ArrayList sFeldnamen = new ArrayList();
             bool FormularInitialisieren = true;
@@ -1670,17 +1661,15 @@ namespace FindInMidi
 
         private void updateToolSettingsOnForm()
         {
-            int i = 0;
             // Every state button is cleared before the current tab's remembered one is checked
             // again. Switching tabs therefore shows only that tab's filter button.
             foreach (object aTool in ultraToolbarsManagerTab.Tools.All)
             {
                 if (aTool is StateButtonTool)
                 {
-                    StateButtonTool rr = (StateButtonTool)aTool;
-                    rr.Checked = false;
+                    StateButtonTool aButtonTool = (StateButtonTool)aTool;
+                    aButtonTool.Checked = false;
                 }
-                i++;
             }
             if (nActiveTool[nIndexOfCurrentTab] > 0)
             {
@@ -1689,14 +1678,14 @@ namespace FindInMidi
             }
         }
 
-        private void ultraToolbarsManager1_ToolValueChanged(object sender, ToolEventArgs e)
+        private void ultraToolbarsManagerTab_ToolValueChanged(object sender, ToolEventArgs e)
         {
             // Once the search text changes, the button shows the start caption again. searchInGrid
             // later switches it to the continue caption.
             if (e.Tool.Key == "TextBoxToolSearchInGrid")
             {
-                Infragistics.Win.UltraWinToolbars.ButtonTool But1 = (Infragistics.Win.UltraWinToolbars.ButtonTool)ultraToolbarsManagerTab.Tools.All[2];
-                But1.SharedProps.Caption = Sprache.getSucheStarten();
+                Infragistics.Win.UltraWinToolbars.ButtonTool btSuchenTool = (Infragistics.Win.UltraWinToolbars.ButtonTool)ultraToolbarsManagerTab.Tools.All[2];
+                btSuchenTool.SharedProps.Caption = Sprache.getSucheStarten();
             }
 
         }
@@ -1705,13 +1694,13 @@ namespace FindInMidi
             // Tool positions come from the Tools.AddRange order in InitializeComponent: index 1 is
             // the search text box and index 2 is the search button. Reordering the tools changes
             // what these casts pick up.
-            UltraToolbar uT2 = (UltraToolbar)ultraToolbarsManagerTab.Toolbars.GetItem(0);
-            Infragistics.Win.UltraWinToolbars.ButtonTool But1 = (Infragistics.Win.UltraWinToolbars.ButtonTool)uT2.ToolbarsManager.Tools.All[2];
-            But1.SharedProps.Caption = Sprache.getWeitersuchenn();
-            Infragistics.Win.UltraWinToolbars.TextBoxTool TB1 = (Infragistics.Win.UltraWinToolbars.TextBoxTool)uT2.ToolbarsManager.Tools.All[1];
+            UltraToolbar uToolbar = (UltraToolbar)ultraToolbarsManagerTab.Toolbars.GetItem(0);
+            Infragistics.Win.UltraWinToolbars.ButtonTool btSuchenTool = (Infragistics.Win.UltraWinToolbars.ButtonTool)uToolbar.ToolbarsManager.Tools.All[2];
+            btSuchenTool.SharedProps.Caption = Sprache.getWeitersuchen();
+            Infragistics.Win.UltraWinToolbars.TextBoxTool tbSuchenTool = (Infragistics.Win.UltraWinToolbars.TextBoxTool)uToolbar.ToolbarsManager.Tools.All[1];
             this.Cursor = Cursors.WaitCursor;
 
-            dlgSearch.NewSearchEventArgs e2 = new dlgSearch.NewSearchEventArgs(TB1.Text);
+            dlgSearch.NewSearchEventArgs e2 = new dlgSearch.NewSearchEventArgs(tbSuchenTool.Text);
 
             OnSearch(e2);
 
@@ -1725,7 +1714,7 @@ namespace FindInMidi
         }
         #region PlayBar
 
-        private void toolStripButton2_Click_1(object sender, EventArgs e)
+        private void tSPlayButtonPlay_Click(object sender, EventArgs e)
         {
             PlaySelectedMidi();
         }

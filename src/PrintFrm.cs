@@ -275,8 +275,8 @@ namespace FindInMidi
 			this.Name = "PrintFrm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "PrintDemo";
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmPrintDemo_Closing);
-			this.Load += new System.EventHandler(this.frmPrintDemo_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.PrintFrm_Closing);
+			this.Load += new System.EventHandler(this.PrintFrm_Load);
 			((System.ComponentModel.ISupportInitialize)(this.gridPrint)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -290,7 +290,7 @@ namespace FindInMidi
 			this.ultraPrintPreviewDialog1.ShowDialog(this);
 		}
 
-		private void frmPrintDemo_Load(object sender, System.EventArgs e)
+		private void PrintFrm_Load(object sender, System.EventArgs e)
 		{
 			PopulateZoomCombo();	 
 			
@@ -340,10 +340,8 @@ namespace FindInMidi
 
 		private void gridPrint_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
 		{
-			UltraGridBand band =  e.Row.Band;
-			int iN = band.Index;
 		}
-		private void frmPrintDemo_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void PrintFrm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// Closing is cancelled and the form only hidden, so the same instance can be shown
 			// again and closing it does not dispose it.

@@ -105,7 +105,7 @@ namespace FindInMidi
         /// <summary>
         /// Returns the same text in both languages, so the language flag is not checked here.
         /// </summary>
-        public string getsTSSequenzer_Text()
+        public string gettSMSequenzer_Text()
         {
             return "Sequenzer";
         }
@@ -738,7 +738,7 @@ namespace FindInMidi
         /// <summary>
         /// Both texts show F3 as a hint only; the key binding itself is set elsewhere.
         /// </summary>
-        public string getWeitersuchenn()
+        public string getWeitersuchen()
         {
             if (this.m_bIsGerman)
             {

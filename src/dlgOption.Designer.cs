@@ -392,7 +392,7 @@ namespace FindInMidi
             this.tbSavedFilters.Name = "tbSavedFilters";
             this.tbSavedFilters.Size = new System.Drawing.Size( 319, 20 );
             this.tbSavedFilters.TabIndex = 10;
-            this.tbSavedFilters.TextChanged += new System.EventHandler( this.textBox1_TextChanged );
+            this.tbSavedFilters.TextChanged += new System.EventHandler( this.tbSavedFilters_TextChanged );
             // 
             // label13
             // 

@@ -162,7 +162,7 @@ namespace FindInMidi
             {
                 // The text box changes only when the browser returns OK, so cancelling keeps the
                 // old path.
-                tbStandardVerzeichnis.Text = myFolder.DirectoryPath.ToString();
+                tbStandardVerzeichnis.Text = myFolder.DirectoryPath;
             }
         }
 
@@ -181,7 +181,7 @@ namespace FindInMidi
             // only if OK button clicked
             if ( result == DialogResult.OK )
             {
-                tbStandardSuchpfad.Text = myFolder.DirectoryPath.ToString();
+                tbStandardSuchpfad.Text = myFolder.DirectoryPath;
             }
         }
 
@@ -350,7 +350,7 @@ namespace FindInMidi
 
         }
 
-        private void textBox1_TextChanged( object sender, EventArgs e )
+        private void tbSavedFilters_TextChanged( object sender, EventArgs e )
         {
 
         }

@@ -20,7 +20,7 @@ namespace FindInMidi
                 m_sSearchString = sSearchString;
             }
 
-            public string getSearchString
+            public string SearchString
             {
                 get { return m_sSearchString; }
             }
