@@ -117,7 +117,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly ColumnsCollection columns = new ColumnsCollection();
 
         public ColumnsCollection Columns { get { return columns; } }
-        public int Index { get { return 0; } }
         public bool AutoPreviewEnabled { get; set; }
     }
 
@@ -220,7 +219,6 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The place of the row among the rows shown.</summary>
         public int Index { get; private set; }
         public CellsCollection Cells { get { return new CellsCollection(this); } }
-        public UltraGridBand Band { get { return grid.DisplayLayout.Bands[0]; } }
 
         public bool Selected
         {
@@ -286,8 +284,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class InitializeRowEventArgs : EventArgs
     {
-        public InitializeRowEventArgs(UltraGridRow row) { Row = row; }
-        public UltraGridRow Row { get; private set; }
     }
 
     public class InitializeLayoutEventArgs : EventArgs
@@ -390,7 +386,7 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeLayout(this, new InitializeLayoutEventArgs(layout));
                 if (InitializeRow != null)
                     foreach (UltraGridRow row in rows)
-                        InitializeRow(this, new InitializeRowEventArgs(row));
+                        InitializeRow(this, new InitializeRowEventArgs());
             }
         }
 
