@@ -301,9 +301,15 @@ namespace FindInMidi
             nIndexOfCurrentTab = tab.ActiveTab.Index;
             // A tab that never had a filter has a null entry, which clears the combo box. The box
             // is set only when its text differs, since Mono raises TextChanged on every setting
-            // and the tab would be filtered again onto a copy of its list.
-            if (toolStripFunktionenCB_Filter.Text != (sCurrentFilter[nIndexOfCurrentTab] ?? ""))
-                toolStripFunktionenCB_Filter.Text = Convert.ToString(sCurrentFilter[nIndexOfCurrentTab]);
+            // and the tab would be filtered again onto a copy of its list. Mono raises it with the
+            // old text, and not again for a list entry, so the box's text is taken up here.
+            string sFilter = sCurrentFilter[nIndexOfCurrentTab] ?? "";
+            if (toolStripFunktionenCB_Filter.Text != sFilter)
+            {
+                toolStripFunktionenCB_Filter.Text = sFilter;
+                sWorkingFilter = sFilter;
+                Filter_Changed(sFilter);
+            }
             updateToolSettingsOnForm();
         }
         /// <summary>

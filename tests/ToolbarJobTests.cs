@@ -205,6 +205,8 @@ namespace FindInMidi.Tests
                     User.ClickTool(form, "Lyrics");
                     box.Text = "Song";
                     Ui.Pump();
+                    // Puts "Song" into the box's list, as the filter tab button does in the program.
+                    User.Click(form, "toolStripFunktionenButton_Filter");
 
                     Tabs(form).SelectedTab = Tabs(form).Tabs[1];
                     Ui.Pump();
@@ -218,6 +220,16 @@ namespace FindInMidi.Tests
                     Assert.Equal("Song", box.Text);
                     Assert.True(IsChecked(form, "Lyrics"));
                     Assert.False(IsChecked(form, "Format0"));
+                    Assert.Equal(2, User.Grid(form, 0).Rows.Count);
+
+                    Tabs(form).SelectedTab = Tabs(form).Tabs[1];
+                    Ui.Pump();
+                    Tabs(form).SelectedTab = Tabs(form).Tabs[0];
+                    Ui.Pump();
+                    Assert.Equal("Song", box.Text);
+                    Assert.Equal(new[] { "Rock Song.mid", "Rock Song.mid" }, User.Names(User.Grid(form, 0)).ToArray());
+                    User.Click(form, "toolStripFunktionenButton_Filter");
+                    Assert.Equal("Filter_Song", Tabs(form).Tabs[3].Text);
                 }
             });
         }
