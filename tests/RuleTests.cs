@@ -57,21 +57,22 @@ namespace FindInMidi.Tests
         [Fact]
         public void Texte_LyricSyllablesAndKaraokeLinesAreJoined()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "fim-" + System.Guid.NewGuid().ToString("N"));
-            Midi.WriteSet(dir);
-            csMidiDateiListe liste = new csMidiDateiListe(false);
-            liste.addFile(Path.Combine(dir, "Ballade.mid"), 1, true);
-            liste.addFile(Path.Combine(dir, "Karaoke.mid"), 2, true);
+            // getTracks shows only the text kinds switched on in the settings, which other tests change.
+            using (TestApp app = new TestApp())
+            {
+                csMidiDateiListe liste = new csMidiDateiListe(false);
+                liste.addFile(Path.Combine(app.MidiDir, "Ballade.mid"), 1, true);
+                liste.addFile(Path.Combine(app.MidiDir, "Karaoke.mid"), 2, true);
 
-            ArrayList ballade = liste.getTracks(1);
-            Assert.Contains("Hello,", ballade.ToArray());
-            Assert.Contains("World.", ballade.ToArray());
-            ArrayList karaoke = liste.getTracks(2);
-            Assert.Contains("@KMIDI KARAOKE FILE", karaoke.ToArray());
-            Assert.Contains("Sing along", karaoke.ToArray());
-            Assert.DoesNotContain(System.DBNull.Value, karaoke.ToArray());
-            Assert.Contains("Lala.", karaoke.ToArray());
-            Directory.Delete(dir, true);
+                ArrayList ballade = liste.getTracks(1);
+                Assert.Contains("Hello,", ballade.ToArray());
+                Assert.Contains("World.", ballade.ToArray());
+                ArrayList karaoke = liste.getTracks(2);
+                Assert.Contains("@KMIDI KARAOKE FILE", karaoke.ToArray());
+                Assert.Contains("Sing along", karaoke.ToArray());
+                Assert.DoesNotContain(System.DBNull.Value, karaoke.ToArray());
+                Assert.Contains("Lala.", karaoke.ToArray());
+            }
         }
 
         [Fact]
